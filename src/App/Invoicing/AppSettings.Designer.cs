@@ -1,0 +1,14 @@
+namespace App.Invoicing {
+    
+    
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "17.14.0.0")]
+    internal sealed partial class AppSettings : global::System.Configuration.ApplicationSettingsBase {
+        
+        private static AppSettings defaultInstance = ((AppSettings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new AppSettings())));
+
+        public static AppSettings Default() {
+            return defaultInstance;
+        }
+    }
+}
