@@ -28,6 +28,9 @@ namespace App.Invoicing
             get {
                 if ((resourceMan == null)) {
                     resourceMan = new global::System.Resources.ResourceManager("A.a", typeof(ImageResources).Assembly);
+                    // A resource file holds no two names that differ only in case, so a name
+                    // that misses by case alone finds the entry stored under the other case.
+                    resourceMan.IgnoreCase = true;
                 }
                 return resourceMan;
             }

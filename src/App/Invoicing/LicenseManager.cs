@@ -8,7 +8,12 @@
 using System;
 using Newtonsoft.Json;
 using System.IO;
+using System.Text;
 using Localization;
+using Org.BouncyCastle.Crypto;
+using Org.BouncyCastle.Crypto.Digests;
+using Org.BouncyCastle.Crypto.Signers;
+using Org.BouncyCastle.OpenSsl;
 
 
 namespace App.Invoicing
@@ -74,6 +79,26 @@ namespace App.Invoicing
             // existing file is overwritten.
             Directory.CreateDirectory(Path.GetDirectoryName(LicenseFilePath));
             File.WriteAllText(path: LicenseFilePath, contents: json);
+        }
+
+        /// <summary>
+        /// True only when signature is a valid base64 SHA-256 RSA signature of data's UTF-8 bytes
+        /// under the PEM public key; a key, signature or data that cannot be read gives false.
+        /// </summary>
+        private static bool A(string data, string signature, string key)
+        {
+            try
+            {
+                RsaDigestSigner verifier = new RsaDigestSigner(new Sha256Digest());
+                verifier.Init(false, (AsymmetricKeyParameter)new PemReader(new StringReader(key)).ReadObject());
+                byte[] content = Encoding.UTF8.GetBytes(data);
+                verifier.BlockUpdate(content, 0, content.Length);
+                return verifier.VerifySignature(Convert.FromBase64String(signature));
+            }
+            catch
+            {
+                return false;
+            }
         }
 
         private class LicenseFileModel
