@@ -1737,7 +1737,6 @@ namespace Localization
         public static string fm() { return nameof(fm); }
         public static string fn() { return nameof(fn); }
         public static string fo() { return nameof(fo); }
-        public static string fp() { return nameof(fp); }
         public static string fq() { return nameof(fq); }
         public static string fr() { return nameof(fr); }
         public static string fs() { return nameof(fs); }

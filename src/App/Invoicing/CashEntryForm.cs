@@ -325,7 +325,7 @@ namespace App.Invoicing
 
             decimal yeniBakiye = 0;
             // Açılış bakiyesi boş bırakılırsa 0 kabul edilir
-            if (!string.IsNullOrWhiteSpace(openingBalanceTextBox?.Text) && openingBalanceTextBox.Text != Bootstrap.Translate(AppStrings.fp(), AppStrings.fQ()))
+            if (!string.IsNullOrWhiteSpace(openingBalanceTextBox?.Text) && openingBalanceTextBox.Text != Bootstrap.Translate(AppStrings.fl(), AppStrings.fM()))
             {
                 string girilenMetin = openingBalanceTextBox != null ? openingBalanceTextBox.Text.Trim() : string.Empty;
                 // Tries the current culture first and the invariant culture only when that fails.
@@ -511,7 +511,7 @@ namespace App.Invoicing
             // Clears both the placeholder and the create-mode value Fv(), so the user starts with
             // an empty box. Any other value is kept, but one fixed string in it is replaced by
             // another before editing starts.
-            if (openingBalanceTextBox.Text == Bootstrap.Translate(AppStrings.fp(), AppStrings.fQ()) || openingBalanceTextBox.Text == AppStrings.Fv())
+            if (openingBalanceTextBox.Text == Bootstrap.Translate(AppStrings.fl(), AppStrings.fM()) || openingBalanceTextBox.Text == AppStrings.Fv())
             {
                 openingBalanceTextBox.Text = AppStrings.aD();
                 openingBalanceTextBox.ForeColor = Color.Black;

@@ -598,7 +598,7 @@ namespace App.Invoicing
             this.panelTopFilter.Name = AppStrings.qx();
             this.panelTopFilter.Size = new System.Drawing.Size(570, 132);
             this.panelTopFilter.TabIndex = 17;
-            this.panelTopFilter.Click += new System.EventHandler(this.DgvRepairs_DoubleClick);
+            this.dgvRepairs.DoubleClick += new System.EventHandler(this.DgvRepairs_DoubleClick);
             // 
             // btnDetail
             // 

@@ -280,7 +280,7 @@ namespace App.Invoicing
 
         /// <summary>
         /// Does nothing when no row is selected. It refuses orders whose raw status equals wm;
-        /// otherwise it opens InvoiceForm on the order and reloads afterwards.
+        /// otherwise it opens OrderForm on the order for editing and reloads afterwards.
         /// </summary>
         private void EditButton_Click(object t, System.EventArgs u)
         {
@@ -300,7 +300,7 @@ namespace App.Invoicing
                     return;
                 }
 
-                InvoiceForm updateForm = new InvoiceForm(order);
+                OrderForm updateForm = new OrderForm(order);
                 updateForm.ShowDialog();
                 LoadOrders();
             }

@@ -1070,8 +1070,6 @@ namespace App.Invoicing
         private void LoadGeneralMovements(IDbConnection conn, DateTime start, DateTime end)
         {
             cmbCustomer.Enabled = true;
-            sortColumn = AppStrings.sa();
-            sortDirection = AppStrings.LL();
             string startText = start.ToString(AppStrings.Ed());
             string endText = end.ToString(AppStrings.Ed());
 
@@ -1178,8 +1176,6 @@ namespace App.Invoicing
         private void LoadDebitMovements(IDbConnection conn, DateTime start, DateTime end)
         {
             cmbCustomer.Enabled = true;
-            sortColumn = AppStrings.sa();
-            sortDirection = AppStrings.LL();
             string startText = start.ToString(AppStrings.Ed());
             string endText = end.ToString(AppStrings.Ed());
 
@@ -1270,8 +1266,6 @@ namespace App.Invoicing
         private void LoadCustomerMovements(IDbConnection conn, DateTime start, DateTime end)
         {
             cmbCustomer.Enabled = true;
-            sortColumn = AppStrings.sa();
-            sortDirection = AppStrings.LL();
             string startText = start.ToString(AppStrings.Ed());
             string endText = end.ToString(AppStrings.Ed());
 
@@ -1360,8 +1354,6 @@ namespace App.Invoicing
         private void LoadCreditSummary(IDbConnection conn, DateTime start, DateTime end)
         {
             cmbCustomer.Enabled = false;
-            sortColumn = AppStrings.sf();
-            sortDirection = AppStrings.LL();
             string startText = start.ToString(AppStrings.Ed());
             string endText = end.ToString(AppStrings.Ed());
 
@@ -1451,8 +1443,6 @@ namespace App.Invoicing
         private void LoadCustomerBalances(IDbConnection conn)
         {
             cmbCustomer.Enabled = false;
-            sortColumn = AppStrings.Ij();
-            sortDirection = AppStrings.LL();
 
             // The count and full-result queries take no parameters; only the page adds size and
             // offset.
@@ -1492,8 +1482,6 @@ namespace App.Invoicing
         private void LoadCashSummary(IDbConnection conn, DateTime start, DateTime end)
         {
             cmbCustomer.Enabled = false;
-            sortColumn = AppStrings.Ij();
-            sortDirection = AppStrings.LL();
             string startText = start.ToString(AppStrings.Ed());
             string endText = end.ToString(AppStrings.Ed());
 
@@ -1523,8 +1511,8 @@ namespace App.Invoicing
                 totalRecords = conn.ExecuteScalar<int>(countSql, countParams);
 
                 int offset = (currentPage - 1) * pageSize;
-                // The cash data query is the same source, sorted by the column and direction set
-                // at the top of this method.
+                // The cash data query is the same source, sorted by the column and direction that
+                // the report choice or a header click set.
                 string dataSql = AppStrings.UA() + union + AppStrings.Ua() + sortColumn + AppStrings.o() + sortDirection;
                 string pageSql = dataSql + AppStrings.sV();
 
