@@ -92,7 +92,7 @@ namespace App.Invoicing
                         if (File.Exists(sourcePath))
                         {
                             // Forza checkpoint prima della copia
-                            using (SqliteConnection conn = DatabaseBootstrap.OpenConnection())
+                            using (SqliteConnection conn = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = sourcePath }.ToString()))
                             {
                                 if (conn.State != ConnectionState.Open)
                                     conn.Open();
