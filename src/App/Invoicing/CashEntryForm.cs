@@ -480,26 +480,27 @@ namespace App.Invoicing
 
         private void OpeningBalance_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Turns a typed period into a comma and blocks everything except digits, control keys,
-            // one comma and a leading minus. Example: typing 12.5 yields 12,5, and a second comma
-            // is rejected.
+            // Turns a typed period or comma into the culture's decimal separator and blocks
+            // everything except digits, control keys, one separator and a leading minus. Example:
+            // typing 12.5 yields 12,5 under a comma culture, and a second separator is rejected.
             var tb = sender as TextBox;
-            if (e.KeyChar == '.')
+            char ayirici = culture.NumberFormat.NumberDecimalSeparator[0];
+            if (e.KeyChar == '.' || e.KeyChar == ',')
             {
-                e.KeyChar = ',';
+                e.KeyChar = ayirici;
             }
             // A minus is accepted only in an empty box, and it returns before the digit filter,
             // which would otherwise block it.
             if (e.KeyChar == '-' && tb.Text.Length == 0)
                 return; // Negatif sayılar için
 
-            if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != ',')
+            if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != ayirici)
             {
                 e.Handled = true;
             }
 
-            // Checks the text as it was before this key, so an existing comma blocks another one.
-            if (e.KeyChar == ',' && tb.Text.IndexOf(',') > -1)
+            // Checks the text as it was before this key, so an existing separator blocks another one.
+            if (e.KeyChar == ayirici && tb.Text.IndexOf(ayirici) > -1)
             {
                 e.Handled = true;
             }
