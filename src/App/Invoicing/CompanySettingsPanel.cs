@@ -335,14 +335,14 @@ namespace App.Invoicing
                     // Every value is trimmed before it is bound, so leading and trailing spaces
                     // are never stored.
                     parameters.Add(AppStrings.y(), nameTextBox?.Text.Trim());
-                    parameters.Add(AppStrings.Z(), field2TextBox?.Text.Trim());
-                    parameters.Add(AppStrings.z(), field3TextBox?.Text.Trim());
-                    parameters.Add(AppStrings.aA(), field4TextBox?.Text.Trim());
-                    parameters.Add(AppStrings.aa(), field5TextBox?.Text.Trim());
-                    parameters.Add(AppStrings.aB(), field6TextBox?.Text.Trim());
-                    // For field7 to field9, a value equal to its placeholder text is replaced by
+                    // For field2 to field9, a value equal to its placeholder text is replaced by
                     // AppStrings.aD(), the value the Enter handlers put in a box when they clear
-                    // it, so these three never store their own placeholder.
+                    // it, so none of them stores its own placeholder.
+                    parameters.Add(AppStrings.Z(), field2TextBox?.Text.Trim() == Bootstrap.Translate(AppStrings.ar(), AppStrings.aS()) ? AppStrings.aD() : field2TextBox?.Text.Trim());
+                    parameters.Add(AppStrings.z(), field3TextBox?.Text.Trim() == Bootstrap.Translate(AppStrings.aq(), AppStrings.aR()) ? AppStrings.aD() : field3TextBox?.Text.Trim());
+                    parameters.Add(AppStrings.aA(), field4TextBox?.Text.Trim() == Bootstrap.Translate(AppStrings.au(), AppStrings.aV()) ? AppStrings.aD() : field4TextBox?.Text.Trim());
+                    parameters.Add(AppStrings.aa(), field5TextBox?.Text.Trim() == Bootstrap.Translate(AppStrings.at(), AppStrings.aU()) ? AppStrings.aD() : field5TextBox?.Text.Trim());
+                    parameters.Add(AppStrings.aB(), field6TextBox?.Text.Trim() == Bootstrap.Translate(AppStrings.@as(), AppStrings.aT()) ? AppStrings.aD() : field6TextBox?.Text.Trim());
                     parameters.Add(AppStrings.ab(), field7TextBox?.Text.Trim() == Bootstrap.Translate(AppStrings.aC(), AppStrings.ac()) ? AppStrings.aD() : field7TextBox?.Text.Trim());
                     parameters.Add(AppStrings.ad(), field8TextBox?.Text.Trim() == Bootstrap.Translate(AppStrings.aE(), AppStrings.ae()) ? AppStrings.aD() : field8TextBox?.Text.Trim());
                     parameters.Add(AppStrings.aF(), field9TextBox?.Text.Trim() == Bootstrap.Translate(AppStrings.af(), AppStrings.aG()) ? AppStrings.aD() : field9TextBox?.Text.Trim());
