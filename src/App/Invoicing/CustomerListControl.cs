@@ -644,10 +644,10 @@ namespace App.Invoicing
             {
                 System.Drawing.Brush yaziFircasi = System.Drawing.Brushes.Black;
 
-                // The origin is moved to (525, 550) and rotated 90 degrees clockwise. From there,
+                // The origin is moved to (right margin, 550) and rotated 90 degrees clockwise. From there,
                 // text runs down the page and each larger yOffsetRotated moves a line further
                 // left.
-                float rotateCenterX = 525f;
+                float rotateCenterX = e.MarginBounds.Right;
                 float rotateCenterY = 550f;
 
                 g.TranslateTransform(rotateCenterX, rotateCenterY);
