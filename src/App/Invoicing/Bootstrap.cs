@@ -1,8 +1,9 @@
 /*
- * The program's start and two shared lookups. Main migrates the database, keeps the start at the
- * activation window until it returns OK whenever no valid licence is saved, then runs the login
- * window. Translate gives the fallback text, as the program ships no translation table. HelpUrl is
- * the activation server's base address, read from the HelpUrl setting.
+ * The program's start and two shared lookups. Main keeps the start at the activation window until
+ * it returns OK whenever no valid licence is saved, then migrates the database, showing the error
+ * and stopping when that fails, then runs the login window. Translate gives the fallback text, as
+ * the program ships no translation table. HelpUrl is the activation server's base address, read
+ * from the HelpUrl setting.
  */
 using System;
 using System.Windows.Forms;
@@ -26,7 +27,6 @@ namespace App.Invoicing
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            DatabaseBootstrap.MigrateSchema();
             if (!LicenseManager.IsLicenseValid())
             {
                 using (ActivationForm activationForm = new ActivationForm())
@@ -36,6 +36,15 @@ namespace App.Invoicing
                         return;
                     }
                 }
+            }
+            try
+            {
+                DatabaseBootstrap.MigrateSchema();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                return;
             }
             Application.Run(new LoginForm());
         }

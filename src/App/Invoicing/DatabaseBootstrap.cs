@@ -299,7 +299,7 @@ namespace App.Invoicing
 
         /// <summary>
         /// Any exception, including the one rethrown after a rollback, is caught below and
-        /// discarded, so a failure partway through skips all later steps without telling the
+        /// rethrown, so a failure partway through skips all later steps and reaches the
         /// caller.
         /// </summary>
         public static void MigrateSchema()
@@ -344,7 +344,7 @@ namespace App.Invoicing
                             {
                                 transaction.Rollback();
                                 // The rethrown message joins the translated text and the original
-                                // message with the H separator; it is lost in the outer catch.
+                                // message with the H separator; the outer catch passes it on.
                                 throw new Exception(Bootstrap.Translate(Localization.AppStrings.Ps(), Localization.AppStrings.PT()) + Localization.AppStrings.H() + e.Message);
                             }
                         }
@@ -421,7 +421,7 @@ namespace App.Invoicing
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
 
