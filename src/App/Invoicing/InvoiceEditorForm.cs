@@ -4,7 +4,7 @@
  * an editable binding list plus an unbound snapshot, and shows the totals. As cells are edited,
  * CellParsing turns the text into numbers, CellValueChanged clamps the values and keeps quantity,
  * price, VAT rate, VAT amount and line total consistent, and RecalculateTotals refreshes the
- * labels. BtnFinish_Click compares each snapshot line with its edited line by ProductId and writes
+ * labels. BtnFinish_Click compares each snapshot line with the grid row loaded alongside it and writes
  * a return master, its detail lines, stock updates and one account row in a single transaction.
  */
 using App.Invoicing;
@@ -63,6 +63,8 @@ namespace App.Invoicing
         /// are computed.
         /// </summary>
         private List<InvoiceDetail> _originalItems = new List<InvoiceDetail>();
+        // The grid row created together with each snapshot line, at the same index.
+        private List<InvoiceDetail> _originalRows = new List<InvoiceDetail>();
 
         /// <summary>
         /// SetupGrid must run before LoadInvoiceItems so the binding list is already the data
@@ -258,6 +260,7 @@ namespace App.Invoicing
                             TotalCostPrice = item.TotalCostPrice,
                             VatRate = item.VatRate
                         });
+                        _originalRows.Add(_itemsBindingList[_itemsBindingList.Count - 1]);
                     }
                 }
                 // Fills the labels once after loading, because no CellValueChanged has fired yet.
@@ -350,9 +353,9 @@ namespace App.Invoicing
 
                     // Değişen satırı al
                     InvoiceDetail item = _itemsBindingList[e.RowIndex];
-                    // The original is matched by ProductId; if no snapshot line matches, original
-                    // is null and the quantity limit below is skipped.
-                    var original = _originalItems.FirstOrDefault(o => o.ProductId == item.ProductId);
+                    // The original is the snapshot line loaded together with this row; if none
+                    // was, original is null and the quantity limit below is skipped.
+                    var original = _originalItems.ElementAtOrDefault(_originalRows.IndexOf(item));
 
                     // Değerlerin mantıksız (sınırlı) olmasını engelle
                     if (item.Quantity < 0) item.Quantity = 0;
@@ -470,9 +473,11 @@ namespace App.Invoicing
 
             // The loop runs over the snapshot, not the grid, so deleted rows are still visited and
             // counted as fully returned.
+            int originalIndex = -1;
             foreach (var originalItem in _originalItems)
             {
-                var currentItem = _itemsBindingList.FirstOrDefault(i => i.ProductId == originalItem.ProductId);
+                originalIndex++;
+                var currentItem = _itemsBindingList.FirstOrDefault(i => ReferenceEquals(i, _originalRows[originalIndex]));
                 int currentQty = currentItem != null ? currentItem.Quantity : 0;
                 // Example: original 10 and remaining 7 give returnQty 3. Because of the quantity
                 // limit in CellValueChanged, this is never negative, and 0 means the line is not
@@ -493,7 +498,7 @@ namespace App.Invoicing
 
                     if (currentItem != null)
                     {
-                        vatRate = (currentItem.Quantity == 0) ? 0 : currentItem.VatRate;
+                        vatRate = (currentItem.Quantity == 0) ? originalItem.VatRate : currentItem.VatRate;
                     }
 
                     // Example: 3 × 40 = 120 net, 18% gives 21.60 VAT and 141.60 gross. The VAT is
