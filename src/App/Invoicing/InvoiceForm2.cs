@@ -1020,14 +1020,14 @@ namespace App.Invoicing
         }
 
         /// <summary>
-        /// Enter in the quantity box triggers the save button, not the add button; SuppressKeyPress
+        /// Enter in the quantity box triggers the add button, not the save button; SuppressKeyPress
         /// keeps the multiline box from adding a line break.
         /// </summary>
         private void QuantityTextBox_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                saveButton.PerformClick();
+                addButton.PerformClick();
                 e.Handled = true;
                 e.SuppressKeyPress = true;
             }
