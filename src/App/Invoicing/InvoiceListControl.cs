@@ -756,6 +756,11 @@ namespace App.Invoicing
                         y += rowHeight; this.printRowIndex++;
                     }
 
+                    // The totals, footer and closing text move to a fresh page when they would not
+                    // fit below the last row drawn on this one.
+                    int totalsHeight = 30 + 50 + 75 + 20 + 45 + 40 + 10 + (int)italicFont.GetHeight(graphics);
+                    if (this.printRowIndex > 0 && y > 50 && y + totalsHeight >= e.PageBounds.Height - 50) { e.HasMorePages = true; return; }
+
                     y += 10; graphics.DrawLine(linePen, left, y, right, y); y += 20;
 
                     // itemsTotal sums Quantity * UnitPrice over every detail, not just the rows on
@@ -810,8 +815,8 @@ namespace App.Invoicing
 
                     graphics.DrawLine(grayPen, left, y, right, y); y += 10;
                     graphics.DrawString(Bootstrap.Translate(AppStrings.YJ(), AppStrings.Wt()), italicFont, brush, centerX, y, centerFormat);
-                    // Reaching this point means every row and the totals are on this page, so the
-                    // run stops.
+                    // Reaching this point means every row is drawn and the totals are on this page,
+                    // so the run stops.
                     e.HasMorePages = false;
                 }
             }
