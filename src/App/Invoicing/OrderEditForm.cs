@@ -147,7 +147,7 @@ var orderParams=new DynamicParameters();
 orderParams.Add(AppStrings.Ec(),cmbCustomer.SelectedValue);
 orderParams.Add(AppStrings.ED(),dtpOrderDate.Value.ToString(AppStrings.Ed()));
 orderParams.Add(AppStrings.Ig(),subTotal);
-orderParams.Add(AppStrings.Ee(),txtNote.Text);
+orderParams.Add(AppStrings.Ee(),txtNote.Text==Bootstrap.Translate(AppStrings.IV(),AppStrings.Dz())?AppStrings.aD():txtNote.Text);
 // For a new order, ExecuteScalarGuarded returns the new header's id, which every detail row below
 // is linked to.
 orderId=DatabaseBootstrap.ExecuteScalarGuarded(orderSql,orderParams,transaction,true);
@@ -158,7 +158,7 @@ var orderParams=new DynamicParameters();
 orderParams.Add(AppStrings.Ec(),cmbCustomer.SelectedValue);
 orderParams.Add(AppStrings.ED(),dtpOrderDate.Value.ToString(AppStrings.Ed()));
 orderParams.Add(AppStrings.Ig(),subTotal);
-orderParams.Add(AppStrings.Ee(),txtNote.Text);
+orderParams.Add(AppStrings.Ee(),txtNote.Text==Bootstrap.Translate(AppStrings.IV(),AppStrings.Dz())?AppStrings.aD():txtNote.Text);
 orderParams.Add(AppStrings.a(),orderId);
 // For an existing order, the header is updated in place under its existing id.
 DatabaseBootstrap.ExecuteGuarded(orderUpdateSql,orderParams,transaction,true);
