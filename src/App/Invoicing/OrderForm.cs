@@ -872,7 +872,7 @@ namespace App.Invoicing
         {
             if (e.KeyCode == Keys.Return)
             {
-                btnCompleteOrder.PerformClick();
+                btnAddItem.PerformClick();
                 e.Handled = true;
                 e.SuppressKeyPress = true;
             }
