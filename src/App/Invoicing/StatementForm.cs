@@ -541,9 +541,9 @@ namespace App.Invoicing
 
             try
             {
-                // _printDoc is shared with the PDF path. The printer name, PrintToFile flag and
-                // file name that the PDF path sets stay on it, so they are what this dialog starts
-                // from.
+                // _printDoc is shared with the PDF path. The PDF path restores the previous
+                // printer settings after its job, so this dialog starts from the last print
+                // settings.
                 if (_printDoc == null) _printDoc = new PrintDocument();
 
                 using (PrintDialog printDialog = new PrintDialog())
@@ -630,6 +630,7 @@ namespace App.Invoicing
                 // Cancelling the save dialog ends the method without printing anything.
                 if (sfd.ShowDialog() == DialogResult.OK)
                 {
+                    PrinterSettings previousSettings = null;
                     try
                     {
                         // Recreated here in case the shared document is null, since the print
@@ -640,10 +641,12 @@ namespace App.Invoicing
                         }
 
                         // PDF Ayarları
+                        previousSettings = _printDoc.PrinterSettings;
+                        _printDoc.PrinterSettings = new PrinterSettings();
                         _printDoc.PrinterSettings.PrinterName = AppStrings.PdfPrinterName;
                         // PrintToFile together with PrintFileName sends the output to the chosen
-                        // path instead of to a device. These settings stay on _printDoc for later
-                        // print-button jobs.
+                        // path instead of to a device. The previous settings are put back on
+                        // _printDoc once this job ends.
                         _printDoc.PrinterSettings.PrintToFile = true;
                         _printDoc.PrinterSettings.PrintFileName = sfd.FileName;
 
@@ -664,6 +667,13 @@ namespace App.Invoicing
                         // the exception text is appended.
                         MessageBox.Show(Bootstrap.Translate(AppStrings.PdfOlusturulamadi, AppStrings.PdfCreateFailedEn).Replace(AppStrings.LineBreakPlaceholder, AppStrings.LineBreak) + ex.Message,
                                         Bootstrap.Translate(AppStrings.PdfHata, AppStrings.PdfErrorEn), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                    finally
+                    {
+                        if (previousSettings != null && _printDoc != null)
+                        {
+                            _printDoc.PrinterSettings = previousSettings;
+                        }
                     }
                 }
             }
