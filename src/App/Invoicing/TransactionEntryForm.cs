@@ -201,8 +201,8 @@ namespace App.Invoicing
         /// <summary>
         /// Reacts to a register choice. A register counts as foreign when its Id is not 0 and its
         /// currency differs from AppStrings.DT(). A foreign register shows the rate row, the
-        /// currency labels and the converted total, and moves the button down to y 391, 41 pixels
-        /// lower, to make room. A local one hides them and puts the button back at y 350. In every
+        /// currency labels and the converted total, and moves the button down to y 433, below the
+        /// converted total, to make room. A local one hides them and puts the button back at y 350. In every
         /// case the method resets the description placeholder and recalculates the preview.
         /// </summary>
         private void CmbKasa_SelectedIndexChanged(object sender, EventArgs e)
@@ -215,7 +215,7 @@ namespace App.Invoicing
                 if (btnIslemiTamamla != null)
                 {
                     if (isForeignCurrency)
-                        btnIslemiTamamla.Location = new Point(btnIslemiTamamla.Location.X, 391);
+                        btnIslemiTamamla.Location = new Point(btnIslemiTamamla.Location.X, 433);
                     else
                         btnIslemiTamamla.Location = new Point(btnIslemiTamamla.Location.X, 350);
                 }
@@ -1606,22 +1606,24 @@ namespace App.Invoicing
         }
 
         /// <summary>
-        /// Allows only digits, control keys and a single comma. A typed '.' is rewritten to ','
-        /// before the checks run, so "12.5" ends up as "12,5".
+        /// Allows only digits, control keys and a single decimal separator of the form culture. A
+        /// typed '.' or ',' is rewritten to that separator before the checks run, so with a comma
+        /// culture "12.5" ends up as "12,5".
         /// </summary>
         private void NumericTextBox_KeyPress(object sender, KeyPressEventArgs e)
         {
             TextBox tb = sender as TextBox;
-            if (e.KeyChar == '.') e.KeyChar = ',';
+            char dec = _culture.NumberFormat.NumberDecimalSeparator[0];
+            if (e.KeyChar == '.' || e.KeyChar == ',') e.KeyChar = dec;
 
-            if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != ',')
+            if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != dec)
             {
                 e.Handled = true;
             }
 
             // This check runs after the '.' rewrite, so a second separator is refused whether the
             // user types '.' or ','.
-            if (e.KeyChar == ',' && tb.Text.IndexOf(',') > -1)
+            if (e.KeyChar == dec && tb.Text.IndexOf(dec) > -1)
             {
                 e.Handled = true;
             }
