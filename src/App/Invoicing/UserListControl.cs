@@ -123,7 +123,7 @@ string countQuery = Localization.AppStrings.yI();
 var param = new Dapper.DynamicParameters();
 // Placeholder text counts as no search; the filter is then left off both queries and all users are
 // counted and listed.
-if (searchTextBox != null && !string.IsNullOrWhiteSpace(searchTextBox.Text) && searchTextBox.Text != Localization.AppStrings.qb())
+if (searchTextBox != null && !string.IsNullOrWhiteSpace(searchTextBox.Text) && searchTextBox.Text != Bootstrap.Translate(Localization.AppStrings.yM(), Localization.AppStrings.qb()))
 {
 string textParam = Localization.AppStrings.yi();
 selectQuery += textParam;
