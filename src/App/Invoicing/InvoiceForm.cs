@@ -979,13 +979,13 @@ namespace App.Invoicing
         }
 
         /// <summary>
-        /// Enter in the quantity box saves the whole invoice; it does not add a line.
+        /// Enter in the quantity box adds the line; it does not save the invoice.
         /// </summary>
         void quantityTextBox_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                saveButton.PerformClick();
+                addButton.PerformClick();
                 e.Handled = true;
                 e.SuppressKeyPress = true;
             }

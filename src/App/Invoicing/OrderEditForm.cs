@@ -262,10 +262,10 @@ private void txtNote_Leave(object sender,System.EventArgs e){if(string.IsNullOrW
 /// </summary>
 private void AdjustDropDownWidth(System.Windows.Forms.ComboBox comboBox,int maxWidth=500){if(comboBox.Items.Count==0)return;int longestItemWidth=comboBox.Width;using(Graphics graphics=comboBox.CreateGraphics()){int verticalScrollBarWidth=(comboBox.Items.Count>comboBox.MaxDropDownItems)?System.Windows.Forms.SystemInformation.VerticalScrollBarWidth:0;foreach(var item in comboBox.Items){string text=comboBox.GetItemText(item);int textWidth=(int)graphics.MeasureString(text,comboBox.Font).Width+verticalScrollBarWidth+10;if(textWidth>longestItemWidth){longestItemWidth=textWidth;}}}if(longestItemWidth>maxWidth){longestItemWidth=maxWidth;}comboBox.DropDownWidth=longestItemWidth;}
 /// <summary>
-/// Enter in the quantity box triggers Save, not Add, and the key is suppressed so it does not reach
+/// Enter in the quantity box triggers Add, not Save, and the key is suppressed so it does not reach
 /// the multiline box.
 /// </summary>
-private void txtQuantity_KeyDown(object sender,System.Windows.Forms.KeyEventArgs e){if(e.KeyCode==Keys.Return){btnSave.PerformClick();e.Handled=true;e.SuppressKeyPress=true;}}
+private void txtQuantity_KeyDown(object sender,System.Windows.Forms.KeyEventArgs e){if(e.KeyCode==Keys.Return){btnAdd.PerformClick();e.Handled=true;e.SuppressKeyPress=true;}}
 /// <summary>
 /// Enter in the multiline note box also triggers Save instead of inserting a line break.
 /// </summary>
