@@ -118,17 +118,20 @@ namespace App.Invoicing
         }
 
         /// <summary>
-        /// Allows digits, control keys and a comma. The second check rejects a comma when the box
-        /// already has one. For example, with "12,5" already typed, another "," is swallowed.
+        /// Allows digits, control keys and the culture's decimal separator, to which a typed '.' or
+        /// ',' is rewritten. The second check rejects a separator when the box already has one. For
+        /// example, with "12,5" already typed under a comma culture, another "," is swallowed.
         /// </summary>
         private void DecimalOnly_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != ','
+            char dec = culture.NumberFormat.NumberDecimalSeparator[0];
+            if (e.KeyChar == '.' || e.KeyChar == ',') e.KeyChar = dec;
+            if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != dec
             )
                 e.Handled = true;
-            // This checks the text as it is before the key is applied. A comma that is pasted in,
-            // or one inside selected text being replaced, is not caught here.
-            if (e.KeyChar == ',' && (sender as TextBox).Text.IndexOf(',') > -1
+            // This checks the text as it is before the key is applied. A separator that is pasted
+            // in, or one inside selected text being replaced, is not caught here.
+            if (e.KeyChar == dec && (sender as TextBox).Text.IndexOf(dec) > -1
             )
                 e.Handled = true;
         }
