@@ -1,6 +1,9 @@
 using System;
 using System.Drawing;
+using System.Globalization;
+using System.Reflection;
 using System.Runtime.Serialization;
+using System.Threading;
 using System.Windows.Forms;
 using App.Invoicing;
 using Localization;
@@ -10,7 +13,8 @@ namespace Invoicing.Tests
 {
     /// <summary>
     /// The rules that the jobs rest on: the stale-year guard, sign-in's refusal of empty fields,
-    /// the sidebar's text fitting and the rounded buttons' painting.
+    /// the amount boxes' decimal separator, the sidebar's text fitting and the rounded buttons'
+    /// painting.
     /// </summary>
     public class RuleTests
     {
@@ -35,6 +39,44 @@ namespace Invoicing.Tests
             {
                 DatabaseBootstrap.StoredYear = year;
             }
+        }
+
+        [Fact]
+        public void AmountBoxesTurnATypedCommaOrPointIntoThePointOfAPointCulture()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                using (var cash = new CashEntryForm())
+                using (var transaction = new TransactionEntryForm())
+                using (var product = new ProductEditForm(null))
+                {
+                    foreach (TextBox box in new[] { Ui.Field<TextBox>(cash, "openingBalanceTextBox"), Ui.Field<TextBox>(transaction, "txtTutar"), Ui.Field<TextBox>(product, "salePriceTextBox") })
+                    {
+                        box.Text = "12";
+                        Assert.Equal('.', Type(box, ','));
+                        Assert.Equal('.', Type(box, '.'));
+                        box.Text = "12.5";
+                        Assert.Null(Type(box, ','));
+                    }
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        /// <summary>
+        /// Raises the box's KeyPress as a typed key does; gives the character that gets through, or
+        /// null when the key is swallowed.
+        /// </summary>
+        private static char? Type(TextBox box, char key)
+        {
+            var e = new KeyPressEventArgs(key);
+            typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { e });
+            return e.Handled ? (char?)null : e.KeyChar;
         }
 
         [Fact]

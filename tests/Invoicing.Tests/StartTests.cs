@@ -8,7 +8,8 @@ using Xunit;
 namespace Invoicing.Tests
 {
     /// <summary>
-    /// The start's licence check and the activation window that stands in its way.
+    /// The start's licence check, the activation window that stands in its way, and the migration
+    /// behind it.
     /// </summary>
     public class StartTests : IDisposable
     {
@@ -33,6 +34,14 @@ namespace Invoicing.Tests
             LicenseManager.SaveLicense(data, Convert.ToBase64String(new byte[256]));
             Assert.True(File.Exists(LicensePath));
             Assert.False(LicenseManager.IsLicenseValid());
+        }
+
+        [Fact]
+        public void AFailedMigrationReachesTheStart()
+        {
+            // The hidden connection string keeps the database closed here, so the first step
+            // fails, and the start must hear of it rather than go on.
+            Assert.ThrowsAny<Exception>(() => DatabaseBootstrap.MigrateSchema());
         }
 
         [Fact]
