@@ -35,11 +35,11 @@ private int totalCount = 0;  // Toplam kayıt
 private string sortColumn = Localization.AppStrings.yH();
 private string sortDirection = Localization.AppStrings.kX();
 
-public UserListControl(GarraBex.Models.User t)
+public UserListControl(GarraBex.Models.User user)
 {
 // InitializeComponent must run first because the later calls dereference the controls it creates,
 // and ApplyStyles must run before LoadUsers so the search box already holds its placeholder.
-currentUser = t;
+currentUser = user;
 this.InitializeComponent();
 this.ApplyStyles();
 this.WireEvents();
@@ -79,28 +79,28 @@ if (deleteButton != null) { deleteButton.Click -= this.DeleteButton_Click; delet
 if (usersGrid != null) { usersGrid.ColumnHeaderMouseClick -= this.UsersGrid_ColumnHeaderMouseClick; usersGrid.ColumnHeaderMouseClick += this.UsersGrid_ColumnHeaderMouseClick; }
 }
 
-private void UsersGrid_CellContentClick(object t, DataGridViewCellEventArgs u)
+private void UsersGrid_CellContentClick(object sender, DataGridViewCellEventArgs e)
 {
 }
 
-private void PageLabel_Click(object t, EventArgs u)
+private void PageLabel_Click(object sender, EventArgs e)
 {
 }
 
-private void UsersGrid_ColumnHeaderMouseClick(object t, DataGridViewCellMouseEventArgs u)
+private void UsersGrid_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
 {
-string v = usersGrid.Columns[u.ColumnIndex].DataPropertyName;
+string columnName = usersGrid.Columns[e.ColumnIndex].DataPropertyName;
 // Columns without a DataPropertyName cannot be sorted through the query, so their header clicks
 // are ignored.
-if (string.IsNullOrEmpty(v)) return;
+if (string.IsNullOrEmpty(columnName)) return;
 
-if (sortColumn == v)
+if (sortColumn == columnName)
 {
 sortDirection = (sortDirection == Localization.AppStrings.kX()) ? Localization.AppStrings.LL() : Localization.AppStrings.kX();
 }
 else
 {
-sortColumn = v;
+sortColumn = columnName;
 sortDirection = Localization.AppStrings.kX();
 }
 // A new sort order changes which rows fall on each page, so the view returns to page 1.
@@ -135,9 +135,9 @@ param.Add(Localization.AppStrings.hT(), Localization.AppStrings.dH() + searchTex
 totalCount = conn.ExecuteScalar<int>(countQuery, param);
 
 // 2. Verileri Getir
-int t = (currentPage - 1) * pageSize;
+int offset = (currentPage - 1) * pageSize;
 param.Add(Localization.AppStrings.RF(), pageSize, null, null, null, null, null);
-param.Add(Localization.AppStrings.Rf(), t, null, null, null, null, null);
+param.Add(Localization.AppStrings.Rf(), offset, null, null, null, null, null);
 
 string valid = sortColumn;
 // sortColumn is checked against the three grid columns before being placed in the query; any other
@@ -146,10 +146,10 @@ if (valid != Localization.AppStrings.yH() && valid != Localization.AppStrings.yJ
 
 string orderBy = selectQuery + Localization.AppStrings.RG() + valid + Localization.AppStrings.o() + sortDirection + Localization.AppStrings.Rg();
 
-System.Data.DataTable v = new System.Data.DataTable();
-using (var z = conn.ExecuteReader(orderBy, param))
+System.Data.DataTable table = new System.Data.DataTable();
+using (var reader = conn.ExecuteReader(orderBy, param))
 {
-v.Load(z);
+table.Load(reader);
 }
 
 if (usersGrid != null)
@@ -192,7 +192,7 @@ SortMode = DataGridViewColumnSortMode.Programmatic
 };
 usersGrid.Columns.Add(chkCol);
 
-usersGrid.DataSource = v;
+usersGrid.DataSource = table;
 usersGrid.ClearSelection();
 }
 
@@ -211,24 +211,24 @@ private void UpdatePagingInfo()
 if (pageLabel == null) return;
 // Rounds up so a partial last page counts: 25 users at 10 per page gives 3 pages. With no users
 // the count is held at 1 so the label reads page 1 of 1.
-int t = (int)Math.Ceiling((double)totalCount / pageSize);
-if (t == 0) t = 1;
-pageLabel.Text = string.Format(Localization.AppStrings.LW(), currentPage, t);
+int totalPages = (int)Math.Ceiling((double)totalCount / pageSize);
+if (totalPages == 0) totalPages = 1;
+pageLabel.Text = string.Format(Localization.AppStrings.LW(), currentPage, totalPages);
 if (previousPageButton != null) previousPageButton.Enabled = currentPage > 1;
-if (nextPageButton != null) nextPageButton.Enabled = currentPage < t;
+if (nextPageButton != null) nextPageButton.Enabled = currentPage < totalPages;
 }
 
 // Events
 
-private void SearchTextBox_KeyDown(object t, KeyEventArgs u)
+private void SearchTextBox_KeyDown(object sender, KeyEventArgs e)
 {
 // Enter -> search
-if (u.KeyCode == Keys.Return)
+if (e.KeyCode == Keys.Return)
 {
 // The search box is multiline, so Enter is suppressed to keep it from inserting a line break into
 // the search text.
-u.SuppressKeyPress = true;
-u.Handled = true;
+e.SuppressKeyPress = true;
+e.Handled = true;
 // Pressing Enter while the box still shows the translated placeholder shows a message instead of
 // searching.
 if (searchTextBox.Text != Bootstrap.Translate(Localization.AppStrings.yM(), Localization.AppStrings.qb()))
@@ -243,12 +243,12 @@ MessageBox.Show(Bootstrap.Translate(Localization.AppStrings.ym(), Localization.A
 }
 }
 
-private void PreviousPageButton_Click(object t, EventArgs u)
+private void PreviousPageButton_Click(object sender, EventArgs e)
 {
 if (currentPage > 1) { currentPage--; this.LoadUsers(); }
 }
 
-private void NextPageButton_Click(object t, EventArgs u)
+private void NextPageButton_Click(object sender, EventArgs e)
 {
 // The page count is recomputed here without the minimum of 1; with no users it is 0 and the button
 // does nothing.
@@ -295,7 +295,7 @@ this.FitButtonText(deleteButton);
 this.FitButtonText(addButton);
 }
 
-private void SearchTextBox_Enter(object t, EventArgs u)
+private void SearchTextBox_Enter(object sender, EventArgs e)
 {
 // Clears the placeholder on focus so typing starts from an empty box.
 if (searchTextBox.Text == Bootstrap.Translate(Localization.AppStrings.yM(), Localization.AppStrings.qb()))
@@ -305,7 +305,7 @@ searchTextBox.ForeColor = Color.Black;
 }
 }
 
-private void SearchTextBox_Leave(object t, EventArgs u)
+private void SearchTextBox_Leave(object sender, EventArgs e)
 {
 // Restores the gray placeholder when the box is left empty or holds only whitespace.
 if (string.IsNullOrWhiteSpace(searchTextBox.Text))
@@ -315,17 +315,17 @@ searchTextBox.ForeColor = Color.Gray;
 }
 }
 
-private void SearchTextBox_KeyPress(object t, KeyPressEventArgs u)
+private void SearchTextBox_KeyPress(object sender, KeyPressEventArgs e)
 {
 // Marks Enter, character 13, as handled here as well, so no carriage return reaches the box's
 // text.
-if (u.KeyChar == (char)13)
+if (e.KeyChar == (char)13)
 {
-u.Handled = true;
+e.Handled = true;
 }
 }
 
-private void DeleteButton_Click(object t, EventArgs u)
+private void DeleteButton_Click(object sender, EventArgs e)
 {
 // SİL
 if (usersGrid.SelectedRows.Count == 0)
@@ -337,30 +337,30 @@ return;
 var row = usersGrid.SelectedRows[0];
 var rowView = row.DataBoundItem as System.Data.DataRowView;
 if (rowView == null) return;
-int v = Convert.ToInt32(rowView[Localization.AppStrings.a()]);
-string w = rowView[Localization.AppStrings.yH()].ToString();
+int userId = Convert.ToInt32(rowView[Localization.AppStrings.a()]);
+string username = rowView[Localization.AppStrings.yH()].ToString();
 
 // Admin Protection
-if (w.ToLower() == Localization.AppStrings.Kq())
+if (username.ToLower() == Localization.AppStrings.Kq())
 {
 MessageBox.Show(Bootstrap.Translate(Localization.AppStrings.yR(), Localization.AppStrings.yr()), Bootstrap.Translate(Localization.AppStrings.yS(), Localization.AppStrings.I()), MessageBoxButtons.OK, MessageBoxIcon.Stop);
 return;
 }
 
 // Self Protection
-if (v == currentUser.Id)
+if (userId == currentUser.Id)
 {
 MessageBox.Show(Bootstrap.Translate(Localization.AppStrings.ys(), Localization.AppStrings.yT()), Bootstrap.Translate(Localization.AppStrings.yS(), Localization.AppStrings.I()), MessageBoxButtons.OK, MessageBoxIcon.Stop);
 return;
 }
 
-if (MessageBox.Show(Localization.AppStrings.Bk() + w + Localization.AppStrings.IP() + Bootstrap.Translate(Localization.AppStrings.yt(), Localization.AppStrings.yU()), Bootstrap.Translate(Localization.AppStrings.yu(), Localization.AppStrings.qs()), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
+if (MessageBox.Show(Localization.AppStrings.Bk() + username + Localization.AppStrings.IP() + Bootstrap.Translate(Localization.AppStrings.yt(), Localization.AppStrings.yU()), Bootstrap.Translate(Localization.AppStrings.yu(), Localization.AppStrings.qs()), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
 {
 // Delete
 using (var conn = DatabaseBootstrap.OpenConnection())
 {
 var p = new Dapper.DynamicParameters();
-p.Add(Localization.AppStrings.kc(), v, null, null, null, null, null);
+p.Add(Localization.AppStrings.kc(), userId, null, null, null, null, null);
 conn.Execute(Localization.AppStrings.yV(), p);
 
 // If the deleted row was the only one on a later page, step back first: with 11 users, page 2
@@ -371,7 +371,7 @@ this.LoadUsers();
 }
 }
 
-private void AddButton_Click(object t, EventArgs u)
+private void AddButton_Click(object sender, EventArgs e)
 {
 // EKLE
 var form = new UserEditForm(null, currentUser);
@@ -379,7 +379,7 @@ form.ShowDialog();
 this.LoadUsers();
 }
 
-private void EditButton_Click(object t, EventArgs u)
+private void EditButton_Click(object sender, EventArgs e)
 {
 // GÜNCELLE
 if (usersGrid.SelectedRows.Count == 0)
@@ -390,22 +390,22 @@ return;
 var row = usersGrid.SelectedRows[0];
 var rowView = row.DataBoundItem as System.Data.DataRowView;
 if (rowView == null) return;
-int v = Convert.ToInt32(rowView[Localization.AppStrings.a()]);
+int userId = Convert.ToInt32(rowView[Localization.AppStrings.a()]);
 
 // Fetch User Fresh
-GarraBex.Models.User w;
+GarraBex.Models.User user;
 using (var conn = DatabaseBootstrap.OpenConnection())
 {
 var p = new Dapper.DynamicParameters();
-p.Add(Localization.AppStrings.aH(), v, null, null, null, null, null);
+p.Add(Localization.AppStrings.aH(), userId, null, null, null, null, null);
 // The user is read again by Id from the database rather than from the grid row; if no row matches,
 // no form opens.
-w = conn.QueryFirstOrDefault<GarraBex.Models.User>(Localization.AppStrings.yw(), p);
+user = conn.QueryFirstOrDefault<GarraBex.Models.User>(Localization.AppStrings.yw(), p);
 }
 
-if (w != null)
+if (user != null)
 {
-var form = new UserEditForm(w, currentUser);
+var form = new UserEditForm(user, currentUser);
 form.ShowDialog();
 this.LoadUsers();
 }
@@ -416,29 +416,29 @@ this.LoadUsers();
 /// room is the button width minus horizontal padding, 8 pixels and the image width: a 130-pixel
 /// button with 4-pixel padding and a 16-pixel image leaves 130 - 8 - 8 - 16 = 98 pixels.
 /// </summary>
-public void FitButtonText(Button t)
+public void FitButtonText(Button button)
 {
-int u = t.Padding.Horizontal + 8;
-if (t.Image != null) u += t.Image.Width;
-else if (t.ImageList != null && t.ImageIndex >= 0) u += t.ImageList.ImageSize.Width;
-int v = t.Width - u;
-Font w = t.Font;
-float x = w.Size;
-Font y = new Font(w.Name, x, w.Style);
-while (TextRenderer.MeasureText(t.Text, y).Width > v && x > 6.0f)
+int reservedWidth = button.Padding.Horizontal + 8;
+if (button.Image != null) reservedWidth += button.Image.Width;
+else if (button.ImageList != null && button.ImageIndex >= 0) reservedWidth += button.ImageList.ImageSize.Width;
+int availableWidth = button.Width - reservedWidth;
+Font originalFont = button.Font;
+float size = originalFont.Size;
+Font font = new Font(originalFont.Name, size, originalFont.Style);
+while (TextRenderer.MeasureText(button.Text, font).Width > availableWidth && size > 6.0f)
 {
-x -= 0.5f;
-y.Dispose();
-y = new Font(w.Name, x, w.Style);
+size -= 0.5f;
+font.Dispose();
+font = new Font(originalFont.Name, size, originalFont.Style);
 }
-if (t.Font != w) t.Font.Dispose();
-t.Font = y;
+if (button.Font != originalFont) button.Font.Dispose();
+button.Font = font;
 }
 
-protected override void Dispose(bool t)
+protected override void Dispose(bool disposing)
 {
-if (t && components != null) components.Dispose();
-base.Dispose(t);
+if (disposing && components != null) components.Dispose();
+base.Dispose(disposing);
 }
 
 /// <summary>
