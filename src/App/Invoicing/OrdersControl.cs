@@ -58,13 +58,13 @@ namespace App.Invoicing
 
         #endregion
 
-        public OrdersControl(GarraBex.Models.User t)
+        public OrdersControl(GarraBex.Models.User user)
         {
             // InitializeComponent must come first, since ApplyTheme and the handler wiring below
             // use the controls it creates.
             InitializeComponent();
             ApplyTheme();
-            currentUser = t;
+            currentUser = user;
 
             // The pager and search KeyDown handlers are attached here. The New, Edit, Delete and
             // Invoice click handlers and the search Enter, Leave and KeyPress handlers are
@@ -96,37 +96,37 @@ namespace App.Invoicing
         /// Programmatic sort mode, so the grid never reorders rows by itself and all ordering comes
         /// from the query.
         /// </summary>
-        private void OrdersGrid_ColumnHeaderMouseClick(object t, System.Windows.Forms.DataGridViewCellMouseEventArgs u)
+        private void OrdersGrid_ColumnHeaderMouseClick(object sender, System.Windows.Forms.DataGridViewCellMouseEventArgs e)
         {
             // Columns without a DataPropertyName are ignored, so clicking them changes nothing.
-            string v = ordersGrid.Columns[u.ColumnIndex].DataPropertyName;
-            if (string.IsNullOrEmpty(v))
+            string propertyName = ordersGrid.Columns[e.ColumnIndex].DataPropertyName;
+            if (string.IsNullOrEmpty(propertyName))
             {
                 return;
             }
 
-            string w = v;
+            string sortKey = propertyName;
             // The Rb column maps to the fixed expression RC. Every other column maps to its
             // property name prefixed with wD.
-            if (v == Localization.AppStrings.Rb())
+            if (propertyName == Localization.AppStrings.Rb())
             {
-                w = Localization.AppStrings.RC();
+                sortKey = Localization.AppStrings.RC();
             }
             else
             {
-                w = Localization.AppStrings.wD() + v;
+                sortKey = Localization.AppStrings.wD() + propertyName;
             }
 
             // Clicking the same column again flips the direction between kX and LL. Clicking a new
             // column always starts with kX. Example: click the amount column twice and you get kX,
             // then LL.
-            if (sortColumn == w)
+            if (sortColumn == sortKey)
             {
                 sortDirection = sortDirection == Localization.AppStrings.kX() ? Localization.AppStrings.LL() : Localization.AppStrings.kX();
             }
             else
             {
-                sortColumn = w;
+                sortColumn = sortKey;
                 sortDirection = Localization.AppStrings.kX();
             }
 
@@ -271,7 +271,7 @@ namespace App.Invoicing
         /// OrderForm gets null, and the list is reloaded after the modal dialog closes, whatever
         /// its result.
         /// </summary>
-        private void NewButton_Click(object t, System.EventArgs u)
+        private void NewButton_Click(object sender, System.EventArgs e)
         {
             OrderForm createForm = new OrderForm(null);
             createForm.ShowDialog();
@@ -282,7 +282,7 @@ namespace App.Invoicing
         /// Does nothing when no row is selected. It refuses orders whose raw status equals wm;
         /// otherwise it opens OrderForm on the order for editing and reloads afterwards.
         /// </summary>
-        private void EditButton_Click(object t, System.EventArgs u)
+        private void EditButton_Click(object sender, System.EventArgs e)
         {
             if (ordersGrid.SelectedRows.Count == 0)
             {
@@ -311,7 +311,7 @@ namespace App.Invoicing
         /// guarded statements run with the same order Id parameter, in the order Ih first and then
         /// ws, before the list reloads.
         /// </summary>
-        private void DeleteButton_Click(object t, System.EventArgs u)
+        private void DeleteButton_Click(object sender, System.EventArgs e)
         {
             if (ordersGrid.SelectedRows.Count == 0)
             {
@@ -346,13 +346,13 @@ namespace App.Invoicing
         /// <summary>
         /// Enter triggers a search from page 1.
         /// </summary>
-        private void SearchTextBox_KeyDown(object t, System.Windows.Forms.KeyEventArgs u)
+        private void SearchTextBox_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            if (u.KeyCode == System.Windows.Forms.Keys.Return)
+            if (e.KeyCode == System.Windows.Forms.Keys.Return)
             {
                 // Suppressing the key press keeps Enter from inserting a line break into the
                 // multiline search box.
-                u.SuppressKeyPress = true;
+                e.SuppressKeyPress = true;
                 currentPage = 1;
                 LoadOrders();
             }
@@ -394,7 +394,7 @@ namespace App.Invoicing
         /// Guarded by currentPage &gt; 1, so the page number never drops below 1 even if the button
         /// is clicked while disabled.
         /// </summary>
-        private void PreviousButton_Click(object t, System.EventArgs u)
+        private void PreviousButton_Click(object sender, System.EventArgs e)
         {
             if (currentPage > 1)
             {
@@ -403,7 +403,7 @@ namespace App.Invoicing
             }
         }
 
-        private void NextButton_Click(object t, System.EventArgs u)
+        private void NextButton_Click(object sender, System.EventArgs e)
         {
             // Recomputes the page total without the minimum of 1. With 0 records this gives 0
             // pages, 1 < 0 is false, and nothing happens.
@@ -498,24 +498,24 @@ namespace App.Invoicing
         /// touched. The displayed value is swapped for a translated label and drawn bold; the
         /// underlying Order.Status stays unchanged.
         /// </summary>
-        private void OrdersGrid_CellFormatting(object t, System.Windows.Forms.DataGridViewCellFormattingEventArgs u)
+        private void OrdersGrid_CellFormatting(object sender, System.Windows.Forms.DataGridViewCellFormattingEventArgs e)
         {
-            if (u.RowIndex >= 0 && ordersGrid.Columns[u.ColumnIndex].Name == Localization.AppStrings.wH() && u.Value != null)
+            if (e.RowIndex >= 0 && ordersGrid.Columns[e.ColumnIndex].Name == Localization.AppStrings.wH() && e.Value != null)
             {
-                string cellValue = u.Value.ToString();
+                string cellValue = e.Value.ToString();
                 // Status wX is shown in dark orange and status wm in dark green. Any other status
                 // keeps its raw text and default style.
                 if (cellValue == Localization.AppStrings.wX())
                 {
-                    u.Value = Bootstrap.Translate(Localization.AppStrings.yC(), Localization.AppStrings.yc());
-                    u.CellStyle.ForeColor = System.Drawing.Color.DarkOrange;
-                    u.CellStyle.Font = new System.Drawing.Font(ordersGrid.Font, System.Drawing.FontStyle.Bold);
+                    e.Value = Bootstrap.Translate(Localization.AppStrings.yC(), Localization.AppStrings.yc());
+                    e.CellStyle.ForeColor = System.Drawing.Color.DarkOrange;
+                    e.CellStyle.Font = new System.Drawing.Font(ordersGrid.Font, System.Drawing.FontStyle.Bold);
                 }
                 else if (cellValue == Localization.AppStrings.wm())
                 {
-                    u.Value = Bootstrap.Translate(Localization.AppStrings.yD(), Localization.AppStrings.yd());
-                    u.CellStyle.ForeColor = System.Drawing.Color.DarkGreen;
-                    u.CellStyle.Font = new System.Drawing.Font(ordersGrid.Font, System.Drawing.FontStyle.Bold);
+                    e.Value = Bootstrap.Translate(Localization.AppStrings.yD(), Localization.AppStrings.yd());
+                    e.CellStyle.ForeColor = System.Drawing.Color.DarkGreen;
+                    e.CellStyle.Font = new System.Drawing.Font(ordersGrid.Font, System.Drawing.FontStyle.Bold);
                 }
             }
         }
@@ -524,7 +524,7 @@ namespace App.Invoicing
         /// Unlike Edit and Delete, this warns the user when no row is selected. A status of wm is
         /// refused; otherwise InvoiceForm opens on the order and the list reloads once it closes.
         /// </summary>
-        private void InvoiceButton_Click(object t, System.EventArgs u)
+        private void InvoiceButton_Click(object sender, System.EventArgs e)
         {
             if (ordersGrid.SelectedRows.Count == 0)
             {
@@ -550,11 +550,11 @@ namespace App.Invoicing
         /// <summary>
         /// Marks carriage return as handled, so Enter never reaches the text box as a character.
         /// </summary>
-        private void SearchTextBox_KeyPress(object t, System.Windows.Forms.KeyPressEventArgs u)
+        private void SearchTextBox_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if (u.KeyChar == '\r')
+            if (e.KeyChar == '\r')
             {
-                u.Handled = true;
+                e.Handled = true;
             }
         }
 
@@ -562,7 +562,7 @@ namespace App.Invoicing
         /// On focus, if the box still shows the placeholder, the text is replaced with aD and typed
         /// text is drawn black.
         /// </summary>
-        private void SearchTextBox_Enter(object t, System.EventArgs u)
+        private void SearchTextBox_Enter(object sender, System.EventArgs e)
         {
             if (searchTextBox.Text == Bootstrap.Translate(Localization.AppStrings.Yq(), Localization.AppStrings.qb()))
             {
@@ -575,7 +575,7 @@ namespace App.Invoicing
         /// When focus leaves a blank or whitespace-only box, the grey placeholder is put back, so
         /// LoadOrders again treats the box as an empty search.
         /// </summary>
-        private void SearchTextBox_Leave(object t, System.EventArgs u)
+        private void SearchTextBox_Leave(object sender, System.EventArgs e)
         {
             if (string.IsNullOrWhiteSpace(searchTextBox.Text))
             {
@@ -588,55 +588,55 @@ namespace App.Invoicing
         /// Shrinks the button font in 0.5 pt steps until the caption fits or the size reaches 6 pt.
         /// The name and style are kept and the new Font is assigned to the button.
         /// </summary>
-        public void FitButtonFont(System.Windows.Forms.Button t)
+        public void FitButtonFont(System.Windows.Forms.Button button)
         {
             // Reserves horizontal padding plus 8 px, plus the width of the image or the image-list
             // entry. Example: invoiceButton has Padding 4, so Horizontal is 8 and the reserve is
             // 16 plus its image width, out of 160.
-            int padH = t.Padding.Horizontal + 8;
-            if (t.Image != null)
+            int padH = button.Padding.Horizontal + 8;
+            if (button.Image != null)
             {
-                padH += t.Image.Width;
+                padH += button.Image.Width;
             }
-            else if (t.ImageList != null && t.ImageIndex >= 0)
+            else if (button.ImageList != null && button.ImageIndex >= 0)
             {
-                padH += t.ImageList.ImageSize.Width;
+                padH += button.ImageList.ImageSize.Width;
             }
 
-            int maxTextWidth = t.Width - padH;
-            var origFont = t.Font;
+            int maxTextWidth = button.Width - padH;
+            var origFont = button.Font;
             float size = origFont.Size;
             var f = new System.Drawing.Font(origFont.Name, size, origFont.Style);
 
             // The loop stops at 6 pt even if the text is still too wide. Example: a 12 pt caption
             // that never fits goes through 12 steps (12 to 6). Each discarded Font is disposed
             // before the next one is created.
-            while (System.Windows.Forms.TextRenderer.MeasureText(t.Text, f).Width > maxTextWidth && size > 6.0f)
+            while (System.Windows.Forms.TextRenderer.MeasureText(button.Text, f).Width > maxTextWidth && size > 6.0f)
             {
                 size -= 0.5f;
                 f.Dispose();
                 f = new System.Drawing.Font(origFont.Name, size, origFont.Style);
             }
 
-            if (t.Font != origFont)
+            if (button.Font != origFont)
             {
-                t.Font.Dispose();
+                button.Font.Dispose();
             }
 
-            t.Font = f;
+            button.Font = f;
         }
 
         /// <summary>
         /// Disposes the components container when disposing is true, then hands off to the base
         /// class.
         /// </summary>
-        protected override void Dispose(bool t)
+        protected override void Dispose(bool disposing)
         {
-            if (t && components != null)
+            if (disposing && components != null)
             {
                 components.Dispose();
             }
-            base.Dispose(t);
+            base.Dispose(disposing);
         }
 
         /// <summary>
