@@ -135,10 +135,10 @@ namespace App.Invoicing
                 // The prefix embeds the current date/time formatted with `Gm`, so the sequence
                 // continues only among numbers that share that formatted part.
                 string prefix = AppStrings.Jn() + DateTime.Now.ToString(AppStrings.Gm()) + AppStrings.GN();
-                string q = AppStrings.Gn();
+                string query = AppStrings.Gn();
                 var p = new DynamicParameters();
                 p.Add(AppStrings.GO(), prefix + AppStrings.dH());
-                string last = myConnection.ExecuteScalar<string>(q, p, transaction);
+                string last = myConnection.ExecuteScalar<string>(query, p, transaction);
 
                 // No earlier matching number means the sequence starts from the fixed suffix `Go`.
                 if (string.IsNullOrEmpty(last))
@@ -187,13 +187,13 @@ namespace App.Invoicing
                 var list = connection.Query<GarraBex.Models.InvoiceDetail>(query, p).ToList();
                 foreach (var item in list)
                 {
-                    decimal q = item.Quantity * item.UnitPrice;
-                    decimal r = q * item.VatRate / 100;
+                    decimal net = item.Quantity * item.UnitPrice;
+                    decimal vat = net * item.VatRate / 100;
                     // VAT is rounded to 2 places per line before it is summed, so the totals add
                     // up the rounded amounts.
-                    r = Math.Round(r, 2);
-                    item.VatAmount = r;
-                    item.LineTotal = Math.Round(q + r, 2);
+                    vat = Math.Round(vat, 2);
+                    item.VatAmount = vat;
+                    item.LineTotal = Math.Round(net + vat, 2);
 
                     details.Add(item);
                 }
@@ -413,24 +413,24 @@ namespace App.Invoicing
                     // recalculation of the same row.
                     isUpdating = true;
                     var item = details[e.RowIndex];
-                    decimal q = item.Quantity * item.UnitPrice;
+                    decimal net = item.Quantity * item.UnitPrice;
                     try
                     {
                         if (columnName == AppStrings.GV() || columnName == AppStrings.GS() || columnName == AppStrings.Gt())
                         {
-                            // Example: quantity 4 at 25.00 with 8% gives q = 100 and VAT = 8.00.
-                            decimal r = q * item.VatRate / 100;
-                            item.VatAmount = Math.Round(r, 2);
+                            // Example: quantity 4 at 25.00 with 8% gives net = 100 and VAT = 8.00.
+                            decimal vat = net * item.VatRate / 100;
+                            item.VatAmount = Math.Round(vat, 2);
                         }
                         else if (columnName == AppStrings.Gw())
                         {
-                            if (q > 0)
+                            if (net > 0)
                             {
                                 // The rate is rounded to a whole number using `Math.Round`'s
-                                // default to-even rule. For q = 200 and VAT 17, 8.5% becomes 8.
+                                // default to-even rule. For net = 200 and VAT 17, 8.5% becomes 8.
                                 // The typed VAT amount is kept as entered, so it may not equal the
-                                // rate × q.
-                                decimal percent = (item.VatAmount * 100) / q;
+                                // rate × net.
+                                decimal percent = (item.VatAmount * 100) / net;
                                 item.VatRate = (int)Math.Round(percent);
                             }
                             else
@@ -441,7 +441,7 @@ namespace App.Invoicing
                             }
                         }
 
-                        item.LineTotal = Math.Round(q + item.VatAmount, 2);
+                        item.LineTotal = Math.Round(net + item.VatAmount, 2);
                     }
                     catch { }
                     isUpdating = false;
