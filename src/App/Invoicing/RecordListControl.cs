@@ -215,24 +215,24 @@ namespace App.Invoicing
         /// </summary>
         private void LoadRecords(string keyword = "")
         {
-            using (Microsoft.Data.Sqlite.SqliteConnection value = DatabaseBootstrap.OpenConnection())
+            using (Microsoft.Data.Sqlite.SqliteConnection connection = DatabaseBootstrap.OpenConnection())
             {
                 try
                 {
                     // 1. นับจำนวนรวม (Count)
-                    string text = Localization.AppStrings.qe();
-                    var value2 = new Dapper.DynamicParameters();
+                    string countSql = Localization.AppStrings.qe();
+                    var countParameters = new Dapper.DynamicParameters();
                     // The keyword is bound as a parameter, wrapped between two copies of dH(); the
                     // page query repeats the same wrapping so the count and the rows use the same
                     // filter.
-                    value2.Add(Localization.AppStrings.qF(), Localization.AppStrings.dH() + keyword + Localization.AppStrings.dH(), null, null, null, null, null);
+                    countParameters.Add(Localization.AppStrings.qF(), Localization.AppStrings.dH() + keyword + Localization.AppStrings.dH(), null, null, null, null, null);
                     // currentPage is not clamped against this new count. Search and header clicks
                     // reset it to 1, and delete steps back a page, before they call this method.
-                    this.totalCount = Dapper.SqlMapper.ExecuteScalar<int>(value, text, value2);
+                    this.totalCount = Dapper.SqlMapper.ExecuteScalar<int>(connection, countSql, countParameters);
 
                     
                     // 2. เตรียม Query พร้อม Pagination
-                    int num = (this.currentPage - 1) * this.pageSize;
+                    int offset = (this.currentPage - 1) * this.pageSize;
 
                     // ตรวจสอบ sortColumn
                     string sortColumn = this.currentSortColumn;
@@ -256,15 +256,15 @@ namespace App.Invoicing
                     // page size and offset are bound parameters. The header handler only ever
                     // stores DataPropertyName values of the columns built below, and the direction
                     // is always kX() or LL().
-                    string text2 = Localization.AppStrings.qh() + sortColumn + Localization.AppStrings.o() + this.currentSortDirection + Localization.AppStrings.qI();
+                    string pageSql = Localization.AppStrings.qh() + sortColumn + Localization.AppStrings.o() + this.currentSortDirection + Localization.AppStrings.qI();
                     
-                    var value4 = new System.Data.DataTable();
-                    var value5 = new Dapper.DynamicParameters();
-                    value5.Add(Localization.AppStrings.qF(), Localization.AppStrings.dH() + keyword + Localization.AppStrings.dH(), null, null, null, null, null);
-                    value5.Add(Localization.AppStrings.qi(), this.pageSize, null, null, null, null, null);
-                    value5.Add(Localization.AppStrings.qJ(), num, null, null, null, null, null);
-                    var value6 = Dapper.SqlMapper.ExecuteReader(value, text2, value5);
-                    value4.Load(value6);
+                    var table = new System.Data.DataTable();
+                    var pageParameters = new Dapper.DynamicParameters();
+                    pageParameters.Add(Localization.AppStrings.qF(), Localization.AppStrings.dH() + keyword + Localization.AppStrings.dH(), null, null, null, null, null);
+                    pageParameters.Add(Localization.AppStrings.qi(), this.pageSize, null, null, null, null, null);
+                    pageParameters.Add(Localization.AppStrings.qJ(), offset, null, null, null, null, null);
+                    var reader = Dapper.SqlMapper.ExecuteReader(connection, pageSql, pageParameters);
+                    table.Load(reader);
                     
                     // 4. ผูกข้อมูล
                     if (this.recordsGrid != null)
@@ -292,7 +292,7 @@ namespace App.Invoicing
                         this.recordsGrid.Columns.Add(new System.Windows.Forms.DataGridViewTextBoxColumn { Name = Localization.AppStrings.DU(), HeaderText = Bootstrap.Translate(Localization.AppStrings.qL(), Localization.AppStrings.ql()), DataPropertyName = Localization.AppStrings.DU(), AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill, SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic });
                         this.recordsGrid.Columns.Add(new System.Windows.Forms.DataGridViewTextBoxColumn { Name = Localization.AppStrings.qf(), HeaderText = Bootstrap.Translate(Localization.AppStrings.qM(), Localization.AppStrings.qm()), DataPropertyName = Localization.AppStrings.qf(), Width = 150, SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic });
                         this.recordsGrid.Columns.Add(new System.Windows.Forms.DataGridViewTextBoxColumn { Name = Localization.AppStrings.fF(), HeaderText = Bootstrap.Translate(Localization.AppStrings.qN(), Localization.AppStrings.fL()), DataPropertyName = Localization.AppStrings.fF(), Width = 100, SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic });
-                        var value7 = new System.Windows.Forms.DataGridViewTextBoxColumn
+                        var amountColumn = new System.Windows.Forms.DataGridViewTextBoxColumn
                         {
                             Name = Localization.AppStrings.qg(),
                             HeaderText = Bootstrap.Translate(Localization.AppStrings.qn(), Localization.AppStrings.qO()),
@@ -302,11 +302,11 @@ namespace App.Invoicing
                         };
                         // The qg() column, which DeleteButton_Click requires to be zero, is
                         // formatted with ET() and right-aligned.
-                        value7.DefaultCellStyle.Format = Localization.AppStrings.ET();
-                        value7.DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
-                        this.recordsGrid.Columns.Add(value7);
+                        amountColumn.DefaultCellStyle.Format = Localization.AppStrings.ET();
+                        amountColumn.DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+                        this.recordsGrid.Columns.Add(amountColumn);
                         
-                        this.recordsGrid.DataSource = value4;
+                        this.recordsGrid.DataSource = table;
                         // Leaves no row highlighted after each reload.
                         this.recordsGrid.ClearSelection();
                     }
@@ -352,8 +352,8 @@ namespace App.Invoicing
         {
             // Page count is the ceiling of totalCount / pageSize, e.g. 31 rows at 15 per page
             // gives 3 pages. With 0 rows it is 0, so the test below is false and nothing loads.
-            int num = (int)System.Math.Ceiling((double)this.totalCount / (double)this.pageSize);
-            if (this.currentPage < num)
+            int pageCount = (int)System.Math.Ceiling((double)this.totalCount / (double)this.pageSize);
+            if (this.currentPage < pageCount)
             {
                 this.currentPage++;
                 this.LoadRecords(this.GetSearchKeyword());
@@ -368,12 +368,12 @@ namespace App.Invoicing
         {
             if (this.pageLabel == null) return;
 
-            int num = (int)System.Math.Ceiling((double)this.totalCount / (double)this.pageSize);
+            int totalPages = (int)System.Math.Ceiling((double)this.totalCount / (double)this.pageSize);
             // An empty result gives 0 pages; raising it to 1 keeps the label from showing page 1
-            // of 0, and with num at 1 the next button is disabled.
-            if (num == 0) num = 1;
+            // of 0, and with totalPages at 1 the next button is disabled.
+            if (totalPages == 0) totalPages = 1;
 
-            this.pageLabel.Text = string.Format(Localization.AppStrings.LW(), this.currentPage, num);
+            this.pageLabel.Text = string.Format(Localization.AppStrings.LW(), this.currentPage, totalPages);
             
             if (this.previousButton != null)
             {
@@ -381,7 +381,7 @@ namespace App.Invoicing
             }
             if (this.nextButton != null)
             {
-                this.nextButton.Enabled = this.currentPage < num;
+                this.nextButton.Enabled = this.currentPage < totalPages;
             }
         }
         
@@ -392,16 +392,16 @@ namespace App.Invoicing
         /// </summary>
         private void RecordsGrid_ColumnHeaderMouseClick(object sender, System.Windows.Forms.DataGridViewCellMouseEventArgs e)
         {
-            string text = this.recordsGrid.Columns[e.ColumnIndex].DataPropertyName;
-            if (string.IsNullOrEmpty(text)) return;
+            string columnName = this.recordsGrid.Columns[e.ColumnIndex].DataPropertyName;
+            if (string.IsNullOrEmpty(columnName)) return;
 
-            if (this.currentSortColumn == text || this.currentSortColumn == Localization.AppStrings.qH() + text)
+            if (this.currentSortColumn == columnName || this.currentSortColumn == Localization.AppStrings.qH() + columnName)
             {
                 this.currentSortDirection = (this.currentSortDirection == Localization.AppStrings.kX()) ? Localization.AppStrings.LL() : Localization.AppStrings.kX();
             }
             else
             {
-                this.currentSortColumn = text;
+                this.currentSortColumn = columnName;
                 this.currentSortDirection = Localization.AppStrings.kX();
             }
 
@@ -450,8 +450,8 @@ namespace App.Invoicing
             System.Data.DataRowView dataRowView = this.recordsGrid.CurrentRow.DataBoundItem as System.Data.DataRowView;
             if (dataRowView == null) return;
 
-            int num = System.Convert.ToInt32(dataRowView[Localization.AppStrings.a()]);
-            string value = dataRowView[Localization.AppStrings.DU()].ToString();
+            int recordId = System.Convert.ToInt32(dataRowView[Localization.AppStrings.a()]);
+            string name = dataRowView[Localization.AppStrings.DU()].ToString();
           
             // A nonzero qg() value blocks the delete with an error box before any confirmation is
             // asked.
@@ -463,13 +463,13 @@ namespace App.Invoicing
             
             // The confirmation shows the row's DU() value ahead of the translated question, in
             // which j() is replaced by K().
-            if (System.Windows.Forms.MessageBox.Show(value + Localization.AppStrings.o() + Bootstrap.Translate(Localization.AppStrings.qR(), Localization.AppStrings.qr()).Replace(Localization.AppStrings.j(), Localization.AppStrings.K()), Bootstrap.Translate(Localization.AppStrings.qS(), Localization.AppStrings.qs()), System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+            if (System.Windows.Forms.MessageBox.Show(name + Localization.AppStrings.o() + Bootstrap.Translate(Localization.AppStrings.qR(), Localization.AppStrings.qr()).Replace(Localization.AppStrings.j(), Localization.AppStrings.K()), Bootstrap.Translate(Localization.AppStrings.qS(), Localization.AppStrings.qs()), System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
             {
-                using (Microsoft.Data.Sqlite.SqliteConnection value2 = DatabaseBootstrap.OpenConnection())
+                using (Microsoft.Data.Sqlite.SqliteConnection connection = DatabaseBootstrap.OpenConnection())
                 {
-                    var value3 = new Dapper.DynamicParameters();
-                    value3.Add(Localization.AppStrings.aH(), num, null, null, null, null, null);
-                    Dapper.SqlMapper.Execute(value2, Localization.AppStrings.qT(), value3);
+                    var parameters = new Dapper.DynamicParameters();
+                    parameters.Add(Localization.AppStrings.aH(), recordId, null, null, null, null, null);
+                    Dapper.SqlMapper.Execute(connection, Localization.AppStrings.qT(), parameters);
                 }
    
                 // Rows.Count is read before the reload, so 1 means the deleted row was the only
@@ -500,21 +500,21 @@ namespace App.Invoicing
             System.Data.DataRowView dataRowView = this.recordsGrid.CurrentRow.DataBoundItem as System.Data.DataRowView;
             if (dataRowView == null) return;
 
-            int num = System.Convert.ToInt32(dataRowView[Localization.AppStrings.a()]);
-            string value = dataRowView[Localization.AppStrings.DU()].ToString();
+            int recordId = System.Convert.ToInt32(dataRowView[Localization.AppStrings.a()]);
+            string name = dataRowView[Localization.AppStrings.DU()].ToString();
 
-            using (Microsoft.Data.Sqlite.SqliteConnection value2 = DatabaseBootstrap.OpenConnection())
+            using (Microsoft.Data.Sqlite.SqliteConnection connection = DatabaseBootstrap.OpenConnection())
             {
-                var value3 = new Dapper.DynamicParameters();
-                value3.Add(Localization.AppStrings.aH(), num, null, null, null, null, null);
-                if (Dapper.SqlMapper.ExecuteScalar<int>(value2, Localization.AppStrings.qV(), value3) == 0)
+                var parameters = new Dapper.DynamicParameters();
+                parameters.Add(Localization.AppStrings.aH(), recordId, null, null, null, null, null);
+                if (Dapper.SqlMapper.ExecuteScalar<int>(connection, Localization.AppStrings.qV(), parameters) == 0)
                 {
-                    System.Windows.Forms.MessageBox.Show(Localization.AppStrings.Bk() + value + Localization.AppStrings.IP() + Bootstrap.Translate(Localization.AppStrings.qv(), Localization.AppStrings.qW()).Replace(Localization.AppStrings.j(), Localization.AppStrings.K()), Bootstrap.Translate(Localization.AppStrings.qw(), Localization.AppStrings.qX()), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                    System.Windows.Forms.MessageBox.Show(Localization.AppStrings.Bk() + name + Localization.AppStrings.IP() + Bootstrap.Translate(Localization.AppStrings.qv(), Localization.AppStrings.qW()).Replace(Localization.AppStrings.j(), Localization.AppStrings.K()), Bootstrap.Translate(Localization.AppStrings.qw(), Localization.AppStrings.qX()), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                     return;
                 }
             }
 
-            using (var form = new CashRegisterReportForm(num))
+            using (var form = new CashRegisterReportForm(recordId))
             {
                 form.ShowDialog();
             }
