@@ -315,25 +315,25 @@ namespace App.Invoicing
             {
                 return;
             }
-            string text = propertyName;
+            string sortKey = propertyName;
             if (propertyName == AppStrings.LD())
             {
-                text = AppStrings.Lk();
+                sortKey = AppStrings.Lk();
             }
             if (propertyName == AppStrings.LH() || propertyName == AppStrings.Li())
             {
-                text = AppStrings.EH();
+                sortKey = AppStrings.EH();
             }
             // Clicking the same key again flips the direction; a new key starts at
             // AppStrings.kX(). Since both amount columns map to one key, clicking income and then
             // expense flips the direction instead of starting over.
-            if (sortColumn == text)
+            if (sortColumn == sortKey)
             {
                 sortDirection = ((sortDirection == AppStrings.kX()) ? AppStrings.LL() : AppStrings.kX());
             }
             else
             {
-                sortColumn = text;
+                sortColumn = sortKey;
                 sortDirection = AppStrings.kX();
             }
             // The new order changes every page, so the view goes back to page 1 before the table
@@ -363,12 +363,12 @@ namespace App.Invoicing
                 }
                 // Company details come from the first row of a parameterless query; a missing row
                 // leaves the AppStrings.aD() defaults, and null columns get fallbacks.
-                dynamic val = sqliteConnection.QueryFirstOrDefault(AppStrings.Ll());
-                if (val != null)
+                dynamic company = sqliteConnection.QueryFirstOrDefault(AppStrings.Ll());
+                if (company != null)
                 {
-                    companyName = (val.SalonName ?? Bootstrap.Translate(AppStrings.LM(), AppStrings.Lm()));
-                    companyAddress = (val.Address ?? AppStrings.aD());
-                    companyPhone = (val.Phone ?? AppStrings.aD());
+                    companyName = (company.SalonName ?? Bootstrap.Translate(AppStrings.LM(), AppStrings.Lm()));
+                    companyAddress = (company.Address ?? AppStrings.aD());
+                    companyPhone = (company.Phone ?? AppStrings.aD());
                 }
                 if (registerLabel != null)
                 {
@@ -380,10 +380,10 @@ namespace App.Invoicing
                 }
                 // The query text is assembled as prefix, sort key, separator, direction and
                 // suffix, so rows, and with them the running balance, arrive in the chosen order.
-                string text = AppStrings.LQ() + sortColumn + AppStrings.o() + sortDirection + AppStrings.Lq();
-                DynamicParameters dynamicParameters2 = new DynamicParameters();
-                dynamicParameters2.Add(AppStrings.LR(), registerId, null, null, null, null, null);
-                List<dynamic> list = sqliteConnection.Query(text, dynamicParameters2, null, true, null, null).ToList();
+                string sql = AppStrings.LQ() + sortColumn + AppStrings.o() + sortDirection + AppStrings.Lq();
+                DynamicParameters transactionParameters = new DynamicParameters();
+                transactionParameters.Add(AppStrings.LR(), registerId, null, null, null, null, null);
+                List<dynamic> list = sqliteConnection.Query(sql, transactionParameters, null, true, null, null).ToList();
                 // totalRowCount is taken from the query result, so it always equals the row count
                 // of the table built below.
                 totalRowCount = list.Count;
@@ -398,43 +398,43 @@ namespace App.Invoicing
                 transactionsTable.Columns.Add(AppStrings.LH(), typeof(decimal));
                 transactionsTable.Columns.Add(AppStrings.Li(), typeof(decimal));
                 transactionsTable.Columns.Add(AppStrings.LK(), typeof(decimal));
-                // num is the running balance, num2 the income total and num3 the expense total,
-                // all starting at zero for each load.
-                decimal num = 0m;
-                decimal num2 = 0m;
-                decimal num3 = 0m;
+                // The running balance and the income and expense totals all start at zero for each
+                // load.
+                decimal balance = 0m;
+                decimal totalIncome = 0m;
+                decimal totalExpense = 0m;
                 foreach (dynamic item in list)
                 {
                     // Convert.ToDecimal accepts whatever numeric type the provider returns for the
                     // amount.
-                    decimal value = Convert.ToDecimal(item.TransactionAmount);
+                    decimal amount = Convert.ToDecimal(item.TransactionAmount);
                     // A row counts as income when TransactionType equals AppStrings.Eb() and as
                     // expense when it equals AppStrings.EB(); any other type adds zero to both and
                     // leaves the balance unchanged.
-                    decimal num4 = (item.TransactionType == AppStrings.Eb()) ? value : 0m;
-                    decimal num5 = (item.TransactionType == AppStrings.EB()) ? value : 0m;
-                    num += num4;
-                    num -= num5;
-                    num2 += num4;
-                    num3 += num5;
+                    decimal income = (item.TransactionType == AppStrings.Eb()) ? amount : 0m;
+                    decimal expense = (item.TransactionType == AppStrings.EB()) ? amount : 0m;
+                    balance += income;
+                    balance -= expense;
+                    totalIncome += income;
+                    totalExpense += expense;
                     // A zero amount is stored as DBNull so its cell stays blank, while the balance
                     // is always stored. Example: income 100 then expense 30 gives rows showing 100
                     // with balance 100, then 30 with balance 70.
-                    transactionsTable.Rows.Add(item.ReceiptNo, item.TransactionYear, item.PersonnelName, item.Description, (num4 > decimal.Zero) ? ((object)num4) : DBNull.Value, (num5 > decimal.Zero) ? ((object)num5) : DBNull.Value, num);
+                    transactionsTable.Rows.Add(item.ReceiptNo, item.TransactionYear, item.PersonnelName, item.Description, (income > decimal.Zero) ? ((object)income) : DBNull.Value, (expense > decimal.Zero) ? ((object)expense) : DBNull.Value, balance);
                 }
                 if (totalIncomeLabel != null)
                 {
-                    totalIncomeLabel.Text = string.Format(AppStrings.Ls(), Bootstrap.Translate(AppStrings.LT(), AppStrings.Lt()), num2, cashRegister.Currency);
+                    totalIncomeLabel.Text = string.Format(AppStrings.Ls(), Bootstrap.Translate(AppStrings.LT(), AppStrings.Lt()), totalIncome, cashRegister.Currency);
                 }
                 if (totalExpenseLabel != null)
                 {
-                    totalExpenseLabel.Text = string.Format(AppStrings.Ls(), Bootstrap.Translate(AppStrings.LU(), AppStrings.Lu()), num3, cashRegister.Currency);
+                    totalExpenseLabel.Text = string.Format(AppStrings.Ls(), Bootstrap.Translate(AppStrings.LU(), AppStrings.Lu()), totalExpense, cashRegister.Currency);
                 }
                 if (balanceLabel != null)
                 {
-                    balanceLabel.Text = string.Format(AppStrings.Ls(), Bootstrap.Translate(AppStrings.LV(), AppStrings.Lv()), num, cashRegister.Currency);
+                    balanceLabel.Text = string.Format(AppStrings.Ls(), Bootstrap.Translate(AppStrings.LV(), AppStrings.Lv()), balance, cashRegister.Currency);
                     // A balance of exactly zero is shown in green, as is any positive balance.
-                    balanceLabel.ForeColor = ((num >= decimal.Zero) ? Color.DarkGreen : Color.DarkRed);
+                    balanceLabel.ForeColor = ((balance >= decimal.Zero) ? Color.DarkGreen : Color.DarkRed);
                 }
             }
         }
@@ -483,8 +483,8 @@ namespace App.Invoicing
         {
             // Page count is the ceiling of rows over pageSize, e.g. 30 rows give exactly 2 pages,
             // 31 give 3; with 0 rows it is 0 and the page never advances.
-            int num = (int)Math.Ceiling((double)totalRowCount / (double)pageSize);
-            if (currentPage < num)
+            int pageCount = (int)Math.Ceiling((double)totalRowCount / (double)pageSize);
+            if (currentPage < pageCount)
             {
                 currentPage++;
                 ShowPage();
@@ -500,21 +500,21 @@ namespace App.Invoicing
             {
                 return;
             }
-            int num = (int)Math.Ceiling((double)totalRowCount / (double)pageSize);
+            int totalPages = (int)Math.Ceiling((double)totalRowCount / (double)pageSize);
             // With no rows the total is forced to 1 so the label reads page 1 of 1 rather than 1
             // of 0.
-            if (num == 0)
+            if (totalPages == 0)
             {
-                num = 1;
+                totalPages = 1;
             }
-            pageLabel.Text = string.Format(AppStrings.LW(), currentPage, num);
+            pageLabel.Text = string.Format(AppStrings.LW(), currentPage, totalPages);
             if (previousButton != null)
             {
                 previousButton.Enabled = currentPage > 1;
             }
             if (nextButton != null)
             {
-                nextButton.Enabled = currentPage < num;
+                nextButton.Enabled = currentPage < totalPages;
             }
         }
         /// <summary>
@@ -663,27 +663,27 @@ namespace App.Invoicing
             try
             {
                 Graphics graphics = e.Graphics;
-                using (Font font = new Font(AppStrings.lQ(), 16f, FontStyle.Bold))
+                using (Font titleFont = new Font(AppStrings.lQ(), 16f, FontStyle.Bold))
                 {
-                    using (Font font2 = new Font(AppStrings.lQ(), 10f, FontStyle.Regular))
+                    using (Font regularFont = new Font(AppStrings.lQ(), 10f, FontStyle.Regular))
                     {
-                        using (Font font3 = new Font(AppStrings.lQ(), 10f, FontStyle.Bold))
+                        using (Font boldFont = new Font(AppStrings.lQ(), 10f, FontStyle.Bold))
                         {
-                            using (Font font4 = new Font(AppStrings.lQ(), 9f, FontStyle.Regular))
+                            using (Font smallFont = new Font(AppStrings.lQ(), 9f, FontStyle.Regular))
                             {
-                                using (Font font5 = new Font(AppStrings.lQ(), 9f, FontStyle.Bold))
+                                using (Font smallBoldFont = new Font(AppStrings.lQ(), 9f, FontStyle.Bold))
                                 {
-                                    using (StringFormat stringFormat = new StringFormat
+                                    using (StringFormat farFormat = new StringFormat
                                     {
                                         Alignment = StringAlignment.Far
                                     })
                                     {
-                                        using (StringFormat stringFormat2 = new StringFormat
+                                        using (StringFormat centerFormat = new StringFormat
                                         {
                                             Alignment = StringAlignment.Center
                                         })
                                         {
-                                            using (StringFormat stringFormat3 = new StringFormat
+                                            using (StringFormat wrapFormat = new StringFormat
                                             {
                                                 Trimming = StringTrimming.EllipsisCharacter,
                                                 FormatFlags = StringFormatFlags.LineLimit
@@ -695,110 +695,110 @@ namespace App.Invoicing
                                                     // Margins are 40 units on each side of PageBounds
                                                     // and drawing starts 50 units from the top; e.g. a
                                                     // page 850 wide gives a drawing width of 770.
-                                                    int num = 40;
-                                                    int num2 = e.PageBounds.Width - 40;
-                                                    int num3 = num2 - num;
-                                                    int num4 = 50;
+                                                    int left = 40;
+                                                    int right = e.PageBounds.Width - 40;
+                                                    int width = right - left;
+                                                    int y = 50;
                                                     // printRowIndex is 0 only before any row has been
                                                     // drawn in this job, so the header block appears on
                                                     // the first page alone.
                                                     if (printRowIndex == 0)
                                                     {
-                                                        graphics.DrawString(companyName, font, black, (float)(e.PageBounds.Width / 2), (float)num4, stringFormat2);
-                                                        num4 += 25;
-                                                        graphics.DrawString(companyAddress + AppStrings.lq() + companyPhone, font2, black, (float)(e.PageBounds.Width / 2), (float)num4, stringFormat2);
-                                                        num4 += 30;
-                                                        graphics.DrawString(Bootstrap.Translate(AppStrings.lR(), AppStrings.lr()), font3, black, (float)(e.PageBounds.Width / 2), (float)num4, stringFormat2);
-                                                        num4 += 40;
+                                                        graphics.DrawString(companyName, titleFont, black, (float)(e.PageBounds.Width / 2), (float)y, centerFormat);
+                                                        y += 25;
+                                                        graphics.DrawString(companyAddress + AppStrings.lq() + companyPhone, regularFont, black, (float)(e.PageBounds.Width / 2), (float)y, centerFormat);
+                                                        y += 30;
+                                                        graphics.DrawString(Bootstrap.Translate(AppStrings.lR(), AppStrings.lr()), boldFont, black, (float)(e.PageBounds.Width / 2), (float)y, centerFormat);
+                                                        y += 40;
                                                         // The register name and currency are read straight
                                                         // from cashRegister, which print and PDF only reach
                                                         // when rows were loaded for a found register.
-                                                        graphics.DrawString(Bootstrap.Translate(AppStrings.lS(), AppStrings.Ln()) + AppStrings.o() + cashRegister.RegisterName, font5, black, num, (float)num4);
-                                                        graphics.DrawString(string.Format(AppStrings.ls(), Bootstrap.Translate(AppStrings.lT(), AppStrings.lt()), DateTime.Now), font4, black, num2, (float)num4, stringFormat);
-                                                        num4 += 20;
-                                                        graphics.DrawString(Bootstrap.Translate(AppStrings.lU(), AppStrings.Lp()) + AppStrings.o() + cashRegister.Currency, font5, black, num, (float)num4);
-                                                        num4 += 40;
+                                                        graphics.DrawString(Bootstrap.Translate(AppStrings.lS(), AppStrings.Ln()) + AppStrings.o() + cashRegister.RegisterName, smallBoldFont, black, left, (float)y);
+                                                        graphics.DrawString(string.Format(AppStrings.ls(), Bootstrap.Translate(AppStrings.lT(), AppStrings.lt()), DateTime.Now), smallFont, black, right, (float)y, farFormat);
+                                                        y += 20;
+                                                        graphics.DrawString(Bootstrap.Translate(AppStrings.lU(), AppStrings.Lp()) + AppStrings.o() + cashRegister.Currency, smallBoldFont, black, left, (float)y);
+                                                        y += 40;
                                                     }
                                                     // Receipt gets 120 units, each amount column 100 and
                                                     // the description the rest; with width 770 the
                                                     // description is 350 wide, and columns start at 40,
                                                     // 160, 510, 610 and 710, ending at 810.
-                                                    int num5 = 120;
-                                                    int num6 = 100;
-                                                    int num7 = num3 - (num5 + num6 * 3);
-                                                    int x = num;
-                                                    int num8 = x + num5;
-                                                    int num9 = num8 + num7;
-                                                    int num10 = num9 + num6;
-                                                    int num11 = num10 + num6;
-                                                    graphics.DrawString(Bootstrap.Translate(AppStrings.lu(), AppStrings.ES()), font3, black, x, (float)num4);
-                                                    graphics.DrawString(Bootstrap.Translate(AppStrings.lV(), AppStrings.Dz()), font3, black, num8, (float)num4);
+                                                    int receiptWidth = 120;
+                                                    int amountWidth = 100;
+                                                    int descriptionWidth = width - (receiptWidth + amountWidth * 3);
+                                                    int receiptX = left;
+                                                    int descriptionX = receiptX + receiptWidth;
+                                                    int incomeX = descriptionX + descriptionWidth;
+                                                    int expenseX = incomeX + amountWidth;
+                                                    int balanceX = expenseX + amountWidth;
+                                                    graphics.DrawString(Bootstrap.Translate(AppStrings.lu(), AppStrings.ES()), boldFont, black, receiptX, (float)y);
+                                                    graphics.DrawString(Bootstrap.Translate(AppStrings.lV(), AppStrings.Dz()), boldFont, black, descriptionX, (float)y);
                                                     // Amount headings are drawn into 100-wide rectangles
                                                     // with far alignment so they line up right with the
                                                     // amounts beneath.
-                                                    graphics.DrawString(Bootstrap.Translate(AppStrings.lv(), AppStrings.Lg()), font3, black, new Rectangle(num9, num4, num6, 20), stringFormat);
-                                                    graphics.DrawString(Bootstrap.Translate(AppStrings.lW(), AppStrings.LI()), font3, black, new Rectangle(num10, num4, num6, 20), stringFormat);
-                                                    graphics.DrawString(Bootstrap.Translate(AppStrings.lw(), AppStrings.fQ()), font3, black, new Rectangle(num11, num4, num6, 20), stringFormat);
-                                                    num4 += 25;
-                                                    graphics.DrawLine(pen, num, num4, num2, num4);
-                                                    num4 += 10;
+                                                    graphics.DrawString(Bootstrap.Translate(AppStrings.lv(), AppStrings.Lg()), boldFont, black, new Rectangle(incomeX, y, amountWidth, 20), farFormat);
+                                                    graphics.DrawString(Bootstrap.Translate(AppStrings.lW(), AppStrings.LI()), boldFont, black, new Rectangle(expenseX, y, amountWidth, 20), farFormat);
+                                                    graphics.DrawString(Bootstrap.Translate(AppStrings.lw(), AppStrings.fQ()), boldFont, black, new Rectangle(balanceX, y, amountWidth, 20), farFormat);
+                                                    y += 25;
+                                                    graphics.DrawLine(pen, left, y, right, y);
+                                                    y += 10;
                                                     while (printRowIndex < transactionsTable.Rows.Count)
                                                     {
                                                         // Only the receipt, description and three amount
                                                         // columns are printed; the LD and Le columns are
                                                         // left out.
                                                         DataRow dataRow = transactionsTable.Rows[printRowIndex];
-                                                        string str = dataRow[AppStrings.kw()].ToString();
-                                                        string text = dataRow[AppStrings.Lf()].ToString();
+                                                        string receipt = dataRow[AppStrings.kw()].ToString();
+                                                        string description = dataRow[AppStrings.Lf()].ToString();
                                                         // Blank income or expense prints as AppStrings.aD(),
                                                         // while a blank balance would print as
                                                         // AppStrings.Fv().
-                                                        string str2 = (dataRow[AppStrings.LH()] != DBNull.Value) ? Convert.ToDecimal(dataRow[AppStrings.LH()]).ToString(AppStrings.ET()) : AppStrings.aD();
-                                                        string str3 = (dataRow[AppStrings.Li()] != DBNull.Value) ? Convert.ToDecimal(dataRow[AppStrings.Li()]).ToString(AppStrings.ET()) : AppStrings.aD();
-                                                        string str4 = (dataRow[AppStrings.LK()] != DBNull.Value) ? Convert.ToDecimal(dataRow[AppStrings.LK()]).ToString(AppStrings.ET()) : AppStrings.Fv();
+                                                        string income = (dataRow[AppStrings.LH()] != DBNull.Value) ? Convert.ToDecimal(dataRow[AppStrings.LH()]).ToString(AppStrings.ET()) : AppStrings.aD();
+                                                        string expense = (dataRow[AppStrings.Li()] != DBNull.Value) ? Convert.ToDecimal(dataRow[AppStrings.Li()]).ToString(AppStrings.ET()) : AppStrings.aD();
+                                                        string balance = (dataRow[AppStrings.LK()] != DBNull.Value) ? Convert.ToDecimal(dataRow[AppStrings.LK()]).ToString(AppStrings.ET()) : AppStrings.Fv();
                                                         // Row height follows the wrapped description at its
                                                         // column width plus 10, with at least 30, so long
                                                         // descriptions take several lines.
-                                                        SizeF sizeF = graphics.MeasureString(text, font4, num7, stringFormat3);
-                                                        int num12 = (int)sizeF.Height + 10;
-                                                        if (num12 < 30)
+                                                        SizeF sizeF = graphics.MeasureString(description, smallFont, descriptionWidth, wrapFormat);
+                                                        int rowHeight = (int)sizeF.Height + 10;
+                                                        if (rowHeight < 30)
                                                         {
-                                                            num12 = 30;
+                                                            rowHeight = 30;
                                                         }
                                                         // When the row would reach 100 units above the
                                                         // bottom edge, the page ends without drawing it;
                                                         // printRowIndex still points at that row, so the
                                                         // next PrintPage starts with it.
-                                                        if (num4 + num12 >= e.PageBounds.Height - 100)
+                                                        if (y + rowHeight >= e.PageBounds.Height - 100)
                                                         {
                                                             e.HasMorePages = true;
                                                             return;
                                                         }
-                                                        graphics.DrawString(str, font4, black, new Rectangle(x, num4, num5, num12));
-                                                        graphics.DrawString(text, font4, black, new Rectangle(num8, num4, num7, num12), stringFormat3);
-                                                        graphics.DrawString(str2, font4, black, new Rectangle(num9, num4, num6, num12), stringFormat);
-                                                        graphics.DrawString(str3, font4, black, new Rectangle(num10, num4, num6, num12), stringFormat);
-                                                        graphics.DrawString(str4, font5, black, new Rectangle(num11, num4, num6, num12), stringFormat);
-                                                        num4 += num12;
-                                                        num4 += 5;
+                                                        graphics.DrawString(receipt, smallFont, black, new Rectangle(receiptX, y, receiptWidth, rowHeight));
+                                                        graphics.DrawString(description, smallFont, black, new Rectangle(descriptionX, y, descriptionWidth, rowHeight), wrapFormat);
+                                                        graphics.DrawString(income, smallFont, black, new Rectangle(incomeX, y, amountWidth, rowHeight), farFormat);
+                                                        graphics.DrawString(expense, smallFont, black, new Rectangle(expenseX, y, amountWidth, rowHeight), farFormat);
+                                                        graphics.DrawString(balance, smallBoldFont, black, new Rectangle(balanceX, y, amountWidth, rowHeight), farFormat);
+                                                        y += rowHeight;
+                                                        y += 5;
                                                         printRowIndex++;
                                                     }
                                                     // Reached only after all rows are drawn, so the
                                                     // divider and totals appear on the last page alone.
-                                                    num4 += 10;
-                                                    graphics.DrawLine(pen, num, num4, num2, num4);
-                                                    num4 += 20;
+                                                    y += 10;
+                                                    graphics.DrawLine(pen, left, y, right, y);
+                                                    y += 20;
                                                     // Totals are copied from the on-screen labels, so
                                                     // the printout shows exactly what LoadData computed;
                                                     // a missing label prints AppStrings.Fv().
-                                                    string str5 = totalIncomeLabel?.Text ?? AppStrings.Fv();
-                                                    string str6 = totalExpenseLabel?.Text ?? AppStrings.Fv();
-                                                    string str7 = balanceLabel?.Text ?? AppStrings.Fv();
-                                                    graphics.DrawString(str5, font5, Brushes.DarkGreen, (float)num2, (float)num4, stringFormat);
-                                                    num4 += 25;
-                                                    graphics.DrawString(str6, font5, Brushes.DarkRed, (float)num2, (float)num4, stringFormat);
-                                                    num4 += 25;
-                                                    graphics.DrawString(str7, font, black, (float)num2, (float)num4, stringFormat);
+                                                    string totalIncome = totalIncomeLabel?.Text ?? AppStrings.Fv();
+                                                    string totalExpense = totalExpenseLabel?.Text ?? AppStrings.Fv();
+                                                    string totalBalance = balanceLabel?.Text ?? AppStrings.Fv();
+                                                    graphics.DrawString(totalIncome, smallBoldFont, Brushes.DarkGreen, (float)right, (float)y, farFormat);
+                                                    y += 25;
+                                                    graphics.DrawString(totalExpense, smallBoldFont, Brushes.DarkRed, (float)right, (float)y, farFormat);
+                                                    y += 25;
+                                                    graphics.DrawString(totalBalance, titleFont, black, (float)right, (float)y, farFormat);
                                                     // Ends the job; without this the document would keep
                                                     // asking for pages.
                                                     e.HasMorePages = false;
@@ -842,34 +842,34 @@ namespace App.Invoicing
         /// </summary>
         public void FitButtonFont(Button button)
         {
-            int num = button.Padding.Horizontal + 8;
+            int reservedWidth = button.Padding.Horizontal + 8;
             if (button.Image != null)
             {
-                num += button.Image.Width;
+                reservedWidth += button.Image.Width;
             }
             else if (button.ImageList != null && button.ImageIndex >= 0)
             {
-                num += button.ImageList.ImageSize.Width;
+                reservedWidth += button.ImageList.ImageSize.Width;
             }
             // A button narrower than its padding and image leaves a zero or negative width, so the
             // loop runs down to the 6 point floor.
-            int num2 = button.Width - num;
-            Font font = button.Font;
-            float num3 = font.Size;
-            Font font2 = new Font(font.Name, num3, font.Style);
+            int availableWidth = button.Width - reservedWidth;
+            Font originalFont = button.Font;
+            float size = originalFont.Size;
+            Font fittedFont = new Font(originalFont.Name, size, originalFont.Style);
             // Each trial font is disposed before the next is made, so only the final font survives
             // and is given to the button.
-            while (TextRenderer.MeasureText(button.Text, font2).Width > num2 && num3 > 6f)
+            while (TextRenderer.MeasureText(button.Text, fittedFont).Width > availableWidth && size > 6f)
             {
-                num3 -= 0.5f;
-                font2.Dispose();
-                font2 = new Font(font.Name, num3, font.Style);
+                size -= 0.5f;
+                fittedFont.Dispose();
+                fittedFont = new Font(originalFont.Name, size, originalFont.Style);
             }
-            if (!object.ReferenceEquals(button.Font, font))
+            if (!object.ReferenceEquals(button.Font, originalFont))
             {
                 button.Font.Dispose();
             }
-            button.Font = font2;
+            button.Font = fittedFont;
         }
         protected override void Dispose(bool disposing)
         {
