@@ -1096,7 +1096,7 @@ namespace App.Invoicing
                 // Per-year fragments pair each movement table with its customer table by index.
                 for (int i = 0; i < movementTables.Count; i++)
                     parts.Add(AppStrings.sM() + movementTables[i] + AppStrings.sm() + customerTables[i] + AppStrings.sN());
-                string mu = AppStrings.SM() + string.Join(AppStrings.Sm(), parts) + AppStrings.Lo();
+                string movementUnion = AppStrings.SM() + string.Join(AppStrings.Sm(), parts) + AppStrings.Lo();
 
                 // The count query reads the invoice source with the customer filter and receives
                 // only the customer parameter.
@@ -1110,7 +1110,7 @@ namespace App.Invoicing
                 // The data query embeds the combined movement text several times, plus the
                 // filtered invoice source, and ends with the sort column and direction. pageSql
                 // adds a suffix that takes the page-size and offset parameters.
-                string dataSql = AppStrings.tb() + mu + AppStrings.sQ() + mu + AppStrings.sq() + mu + AppStrings.sR() + mu + AppStrings.sr() + mu + AppStrings.sR() + mu + AppStrings.sS() + mu + AppStrings.ss() + mu + AppStrings.tC() + mu + AppStrings.tc() + mu + AppStrings.tD() + invoiceUnion + AppStrings.sO() + customerFilter + AppStrings.td() + sortColumn + AppStrings.o() + sortDirection;
+                string dataSql = AppStrings.tb() + movementUnion + AppStrings.sQ() + movementUnion + AppStrings.sq() + movementUnion + AppStrings.sR() + movementUnion + AppStrings.sr() + movementUnion + AppStrings.sR() + movementUnion + AppStrings.sS() + movementUnion + AppStrings.ss() + movementUnion + AppStrings.tC() + movementUnion + AppStrings.tc() + movementUnion + AppStrings.tD() + invoiceUnion + AppStrings.sO() + customerFilter + AppStrings.td() + sortColumn + AppStrings.o() + sortDirection;
                 string pageSql = dataSql + AppStrings.sV();
 
                 var pageParams = new DynamicParameters();
@@ -1199,7 +1199,7 @@ namespace App.Invoicing
                 var parts = new List<string>();
                 for (int i = 0; i < movementTables.Count; i++)
                     parts.Add(AppStrings.sM() + movementTables[i] + AppStrings.sm() + customerTables[i] + AppStrings.sN());
-                string mu = AppStrings.SM() + string.Join(AppStrings.Sm(), parts) + AppStrings.Lo();
+                string movementUnion = AppStrings.SM() + string.Join(AppStrings.Sm(), parts) + AppStrings.Lo();
 
                 // The count uses this report's own fragments, again with only the customer
                 // parameter.
@@ -1211,7 +1211,7 @@ namespace App.Invoicing
                 int offset = (currentPage - 1) * pageSize;
                 // The data query follows the same pattern of repeated movement text, filtered
                 // invoice source and sort suffix, built from this report's fragments.
-                string dataSql = AppStrings.ti() + mu + AppStrings.tJ() + mu + AppStrings.tj() + mu + AppStrings.tK() + mu + AppStrings.tk() + mu + AppStrings.tK() + mu + AppStrings.tL() + mu + AppStrings.tl() + mu + AppStrings.tM() + mu + AppStrings.tm() + mu + AppStrings.tN() + invoiceUnion + AppStrings.tn() + customerFilter + AppStrings.tO() + sortColumn + AppStrings.o() + sortDirection;
+                string dataSql = AppStrings.ti() + movementUnion + AppStrings.tJ() + movementUnion + AppStrings.tj() + movementUnion + AppStrings.tK() + movementUnion + AppStrings.tk() + movementUnion + AppStrings.tK() + movementUnion + AppStrings.tL() + movementUnion + AppStrings.tl() + movementUnion + AppStrings.tM() + movementUnion + AppStrings.tm() + movementUnion + AppStrings.tN() + invoiceUnion + AppStrings.tn() + customerFilter + AppStrings.tO() + sortColumn + AppStrings.o() + sortDirection;
                 string pageSql = dataSql + AppStrings.sV();
 
                 var pageParams = new DynamicParameters();
@@ -1289,7 +1289,7 @@ namespace App.Invoicing
                 var parts = new List<string>();
                 for (int i = 0; i < movementTables.Count; i++)
                     parts.Add(AppStrings.sM() + movementTables[i] + AppStrings.sm() + customerTables[i] + AppStrings.sN());
-                string mu = AppStrings.SM() + string.Join(AppStrings.Sm(), parts) + AppStrings.Lo();
+                string movementUnion = AppStrings.SM() + string.Join(AppStrings.Sm(), parts) + AppStrings.Lo();
 
                 string countSql = AppStrings.sn() + invoiceUnion + AppStrings.sO() + customerFilter + AppStrings.so();
                 var countParams = new DynamicParameters();
@@ -1299,7 +1299,7 @@ namespace App.Invoicing
                 int offset = (currentPage - 1) * pageSize;
                 // The customer-movement data query embeds the combined movement text several times
                 // around the filtered invoice source, followed by the sort suffix.
-                string dataSql = AppStrings.sp() + mu + AppStrings.sQ() + mu + AppStrings.sq() + mu + AppStrings.sR() + mu + AppStrings.sr() + mu + AppStrings.sR() + mu + AppStrings.sS() + mu + AppStrings.ss() + mu + AppStrings.sT() + mu + AppStrings.st() + mu + AppStrings.sU() + invoiceUnion + AppStrings.sO() + customerFilter + AppStrings.su() + sortColumn + AppStrings.o() + sortDirection;
+                string dataSql = AppStrings.sp() + movementUnion + AppStrings.sQ() + movementUnion + AppStrings.sq() + movementUnion + AppStrings.sR() + movementUnion + AppStrings.sr() + movementUnion + AppStrings.sR() + movementUnion + AppStrings.sS() + movementUnion + AppStrings.ss() + movementUnion + AppStrings.sT() + movementUnion + AppStrings.st() + movementUnion + AppStrings.sU() + invoiceUnion + AppStrings.sO() + customerFilter + AppStrings.su() + sortColumn + AppStrings.o() + sortDirection;
                 string pageSql = dataSql + AppStrings.sV();
 
                 var pageParams = new DynamicParameters();
