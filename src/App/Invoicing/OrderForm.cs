@@ -714,8 +714,8 @@ namespace App.Invoicing
         private void ProductCard_Paint(object sender, PaintEventArgs e)
         {
             Color borderColor = Palette.PrimaryColor;
-            int num = 2;
-            using (Pen pen = new Pen(borderColor, num))
+            int borderWidth = 2;
+            using (Pen pen = new Pen(borderColor, borderWidth))
             {
                 e.Graphics.DrawRectangle(pen, 0, 0, productCardLayout.Width - 1, productCardLayout.Height - 1);
             }
@@ -727,8 +727,8 @@ namespace App.Invoicing
         private void DateCard_Paint(object sender, PaintEventArgs e)
         {
             Color borderColor = Palette.PrimaryColor;
-            int num = 2;
-            using (Pen pen = new Pen(borderColor, num))
+            int borderWidth = 2;
+            using (Pen pen = new Pen(borderColor, borderWidth))
             {
                 e.Graphics.DrawRectangle(pen, 0, 0, dateCardLayout.Width - 1, dateCardLayout.Height - 1);
             }
@@ -737,8 +737,8 @@ namespace App.Invoicing
         private void CustomerCard_Paint(object sender, PaintEventArgs e)
         {
             Color borderColor = Palette.PrimaryColor;
-            int num = 2;
-            using (Pen pen = new Pen(borderColor, num))
+            int borderWidth = 2;
+            using (Pen pen = new Pen(borderColor, borderWidth))
             {
                 e.Graphics.DrawRectangle(pen, 0, 0, customerCardLayout.Width - 1, customerCardLayout.Height - 1);
             }
@@ -747,8 +747,8 @@ namespace App.Invoicing
         private void QuantityCard_Paint(object sender, PaintEventArgs e)
         {
             Color borderColor = Palette.PrimaryColor;
-            int num = 2;
-            using (Pen pen = new Pen(borderColor, num))
+            int borderWidth = 2;
+            using (Pen pen = new Pen(borderColor, borderWidth))
             {
                 e.Graphics.DrawRectangle(pen, 0, 0, quantityCardLayout.Width - 1, quantityCardLayout.Height - 1);
             }
