@@ -548,10 +548,10 @@ namespace App.Invoicing
                     {
                         // Blank amounts from DBNull become AppStrings.Fv(); others are formatted
                         // with the same AppStrings.ET() format the grid uses.
-                        string arg = (item[AppStrings.LH()] != DBNull.Value) ? Convert.ToDecimal(item[AppStrings.LH()]).ToString(AppStrings.ET()) : AppStrings.Fv();
-                        string arg2 = (item[AppStrings.Li()] != DBNull.Value) ? Convert.ToDecimal(item[AppStrings.Li()]).ToString(AppStrings.ET()) : AppStrings.Fv();
-                        string arg3 = (item[AppStrings.LK()] != DBNull.Value) ? Convert.ToDecimal(item[AppStrings.LK()]).ToString(AppStrings.ET()) : AppStrings.Fv();
-                        stringBuilder.AppendLine(string.Format(AppStrings.lc(), item[AppStrings.kw()], item[AppStrings.LD()], item[AppStrings.Le()], item[AppStrings.Lf()], arg, arg2, arg3));
+                        string income = (item[AppStrings.LH()] != DBNull.Value) ? Convert.ToDecimal(item[AppStrings.LH()]).ToString(AppStrings.ET()) : AppStrings.Fv();
+                        string expense = (item[AppStrings.Li()] != DBNull.Value) ? Convert.ToDecimal(item[AppStrings.Li()]).ToString(AppStrings.ET()) : AppStrings.Fv();
+                        string balance = (item[AppStrings.LK()] != DBNull.Value) ? Convert.ToDecimal(item[AppStrings.LK()]).ToString(AppStrings.ET()) : AppStrings.Fv();
+                        stringBuilder.AppendLine(string.Format(AppStrings.lc(), item[AppStrings.kw()], item[AppStrings.LD()], item[AppStrings.Le()], item[AppStrings.Lf()], income, expense, balance));
                     }
                     // Encoding.UTF8 writes a byte order mark before the text; any write error is
                     // caught below and shown with its message.
