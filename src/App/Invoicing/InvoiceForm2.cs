@@ -767,7 +767,7 @@ namespace App.Invoicing
                         // The id returned here links every line, the ledger entry and nothing
                         // else; lines cannot be written before the header exists.
                         int invoiceId = DatabaseBootstrap.ExecuteScalarGuarded(invoiceSql, invoiceParams, transaction, true);
-                        string sql = AppStrings.gW();
+                        string lineSql = AppStrings.gW();
                         // For every line, the line row is inserted and the product's stock row is
                         // updated with the line quantity, both in the same transaction. The amount
                         // passed under AppStrings.gy() is CostPrice multiplied by quantity.
@@ -782,7 +782,7 @@ namespace App.Invoicing
                             lineParams.Add(AppStrings.gZ(), detail.VatRate);
                             lineParams.Add(AppStrings.gz(), detail.VatAmount);
                             lineParams.Add(AppStrings.HA(), detail.LineTotal);
-                            DatabaseBootstrap.ExecuteGuarded(sql, lineParams, transaction, false);
+                            DatabaseBootstrap.ExecuteGuarded(lineSql, lineParams, transaction, false);
 
                             DynamicParameters pStock = new DynamicParameters();
                             pStock.Add(AppStrings.gx(), detail.Quantity);
@@ -793,7 +793,7 @@ namespace App.Invoicing
                         // One ledger entry for the customer with the grand total under
                         // AppStrings.HE(), 0 under AppStrings.He(), and a translated description
                         // built from the order id and invoice number.
-                        string sql2 = AppStrings.HB();
+                        string ledgerSql = AppStrings.HB();
                         DynamicParameters ledgerParams = new DynamicParameters();
                         ledgerParams.Add(AppStrings.gs(), this.order.CustomerId);
                         ledgerParams.Add(AppStrings.gt(), invoiceDatePicker.Value.ToString(AppStrings.Ed()));
@@ -801,7 +801,7 @@ namespace App.Invoicing
                         ledgerParams.Add(AppStrings.HE(), grandTotal);
                         ledgerParams.Add(AppStrings.He(), 0);
                         ledgerParams.Add(AppStrings.HF(), invoiceId);
-                        DatabaseBootstrap.ExecuteGuarded(sql2, ledgerParams, transaction, true);
+                        DatabaseBootstrap.ExecuteGuarded(ledgerSql, ledgerParams, transaction, true);
                         
                         DynamicParameters pOrderStat = new DynamicParameters();
                         pOrderStat.Add(AppStrings.GQ(), this.order.Id);

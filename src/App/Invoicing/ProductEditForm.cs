@@ -274,14 +274,14 @@ namespace App.Invoicing
                     // iV() and the one from iX(). The same parameter set serves both.
                     if (product == null)
                     {
-                        string query = Localization.AppStrings.iV();
-                        connection.Execute(query, parameters);
+                        string insertSql = Localization.AppStrings.iV();
+                        connection.Execute(insertSql, parameters);
                         MessageBox.Show(Bootstrap.Translate(Localization.AppStrings.iv(), Localization.AppStrings.iW()), Bootstrap.Translate(Localization.AppStrings.iw(), Localization.AppStrings.Bz()), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                     else
                     {
-                        string query2 = Localization.AppStrings.iX();
-                        connection.Execute(query2, parameters);
+                        string updateSql = Localization.AppStrings.iX();
+                        connection.Execute(updateSql, parameters);
                         MessageBox.Show(Bootstrap.Translate(Localization.AppStrings.ix(), Localization.AppStrings.iY()), Bootstrap.Translate(Localization.AppStrings.iw(), Localization.AppStrings.Bz()), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                     // Close is inside the try, so any failure, including one from
