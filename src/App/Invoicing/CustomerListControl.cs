@@ -510,8 +510,8 @@ namespace App.Invoicing
         /// <param name="e">事件对象</param>
         private void PaperberDokumanı_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
-            // Draws one page with a fixed layout. Despite the names, X is the vertical cursor and
-            // Y the left text margin (cerceveSol + 20 = 40).
+            // Draws one page with a fixed layout. y is the vertical cursor and x the left text
+            // margin (cerceveSol + 20 = 40).
             System.Drawing.Graphics g = e.Graphics;
 
             using (System.Drawing.Font fBaslik = new System.Drawing.Font(AppStrings.lQ(), 20, System.Drawing.FontStyle.Bold))
@@ -529,40 +529,40 @@ namespace App.Invoicing
 
                 g.DrawRectangle(siyahKalem, cerceveSol, cerceveUst, cerceveEn, cerceveBoy);
 
-                int X = cerceveUst + 15, Y = cerceveSol + 20;
+                int y = cerceveUst + 15, x = cerceveSol + 20;
                 int maxWidth = cerceveEn - 40;
 
                 // Vertical trace: the title is drawn at 30, company name at 62, phone at 94 and
                 // the wrapped address box at 126 (70 high). The divider line then sits at 126 + 75
                 // = 201.
-                g.DrawString(Bootstrap.Translate(AppStrings.Zy(), AppStrings.ZZ()), fBaslik, yaziFircasi, Y, X); X += 32;
-                g.DrawString(FirmaAdi, fBaslik, yaziFircasi, Y, X); X += 32;
-                g.DrawString(Bootstrap.Translate(AppStrings.Zz(), AppStrings.zA()) + AppStrings.o() + telefonumuz, fBaslik, yaziFircasi, Y, X); X += 32;
-                g.DrawString(Bootstrap.Translate(AppStrings.za(), AppStrings.zB()) + AppStrings.o() + adress, fBaslik, yaziFircasi, new System.Drawing.RectangleF(Y, X, maxWidth, 70), sf); X += 75;
+                g.DrawString(Bootstrap.Translate(AppStrings.Zy(), AppStrings.ZZ()), fBaslik, yaziFircasi, x, y); y += 32;
+                g.DrawString(FirmaAdi, fBaslik, yaziFircasi, x, y); y += 32;
+                g.DrawString(Bootstrap.Translate(AppStrings.Zz(), AppStrings.zA()) + AppStrings.o() + telefonumuz, fBaslik, yaziFircasi, x, y); y += 32;
+                g.DrawString(Bootstrap.Translate(AppStrings.za(), AppStrings.zB()) + AppStrings.o() + adress, fBaslik, yaziFircasi, new System.Drawing.RectangleF(x, y, maxWidth, 70), sf); y += 75;
 
-                g.DrawLine(griKalem, cerceveSol, X, cerceveSol + cerceveEn, X); X += 15;
+                g.DrawLine(griKalem, cerceveSol, y, cerceveSol + cerceveEn, y); y += 15;
 
                 // The customer heading is drawn at 216, and the title box at 248 with 70 height.
                 // Contact and phone follow at 318 and 350. All lines use the 20 pt bold font, so
                 // long single-line values are not wrapped.
-                g.DrawString(Bootstrap.Translate(AppStrings.zb(), AppStrings.zC()), fBaslik, yaziFircasi, Y, X); X += 32;
+                g.DrawString(Bootstrap.Translate(AppStrings.zb(), AppStrings.zC()), fBaslik, yaziFircasi, x, y); y += 32;
 
                 string projectName = Cari.CommercialTitle ?? Bootstrap.Translate(AppStrings.zc(), AppStrings.zD());
-                g.DrawString(projectName, fBaslik, yaziFircasi, new System.Drawing.RectangleF(Y, X, maxWidth, 70), sf); X += 70;
+                g.DrawString(projectName, fBaslik, yaziFircasi, new System.Drawing.RectangleF(x, y, maxWidth, 70), sf); y += 70;
 
                 // Unlike the label, the sheet always prints the contact line, using
                 // AppStrings.GN() when ContactPerson is null.
                 string empName = Cari.ContactPerson ?? AppStrings.GN();
-                g.DrawString(Bootstrap.Translate(AppStrings.zd(), AppStrings.zE()) + AppStrings.o() + empName, fBaslik, yaziFircasi, Y, X); X += 32;
+                g.DrawString(Bootstrap.Translate(AppStrings.zd(), AppStrings.zE()) + AppStrings.o() + empName, fBaslik, yaziFircasi, x, y); y += 32;
 
                 string empPhone = Cari.Phone ?? Bootstrap.Translate(AppStrings.ze(), AppStrings.ZV());
-                g.DrawString(Bootstrap.Translate(AppStrings.zF(), AppStrings.zA()) + AppStrings.o() + empPhone, fBaslik, yaziFircasi, Y, X); X += 32;
+                g.DrawString(Bootstrap.Translate(AppStrings.zF(), AppStrings.zA()) + AppStrings.o() + empPhone, fBaslik, yaziFircasi, x, y); y += 32;
 
                 string empAdress = Cari.Address ?? Bootstrap.Translate(AppStrings.zf(), AppStrings.ZW());
                 // The address box fills the rest of the frame: 15 + 540 - 382 - 10 = 163 high at
                 // the traced positions. Text that does not fit is clipped.
-                int adressH = cerceveUst + cerceveBoy - X - 10;
-                g.DrawString(Bootstrap.Translate(AppStrings.zG(), AppStrings.zB()) + AppStrings.o() + empAdress, fBaslik, yaziFircasi, new System.Drawing.RectangleF(Y, X, maxWidth, adressH), sf);
+                int adressH = cerceveUst + cerceveBoy - y - 10;
+                g.DrawString(Bootstrap.Translate(AppStrings.zG(), AppStrings.zB()) + AppStrings.o() + empAdress, fBaslik, yaziFircasi, new System.Drawing.RectangleF(x, y, maxWidth, adressH), sf);
             }
 
             // Always a single page.
