@@ -66,13 +66,13 @@ namespace App.Invoicing
         /// Document for the full-page customer information sheet; its PrintPage handler is wired in
         /// the constructor.
         /// </summary>
-        private System.Drawing.Printing.PrintDocument PaperberDokumanı;
+        private System.Drawing.Printing.PrintDocument KagitDokumanı;
         /// <summary>
         /// Document for the rotated label. Its paper size is set on each label print request,
         /// before the print dialog is shown.
         /// </summary>
-        private System.Drawing.Printing.PrintDocument SticberDokumanı;
-        private System.Windows.Forms.PrintPreviewDialog PaperberOnIzlemeDialog;
+        private System.Drawing.Printing.PrintDocument StikerDokumanı;
+        private System.Windows.Forms.PrintPreviewDialog KagitOnIzlemeDialog;
         /// <summary>
         /// Customer for the next PrintPage render. It is set from the selected row just before a
         /// print or label dialog opens, and both PrintPage handlers read it without a null check.
@@ -127,11 +127,11 @@ namespace App.Invoicing
             MusteriListesiGridView.CellFormatting += MusteriListesiGridView_CellFormatting;
 
             // 打印相关对象实例化
-            PaperberDokumanı = new PrintDocument();
-            SticberDokumanı = new PrintDocument();
-            PaperberOnIzlemeDialog = new PrintPreviewDialog();
-            PaperberDokumanı.PrintPage += PaperberDokumanı_PrintPage;
-            SticberDokumanı.PrintPage += SticberDokumanı_PrintPage;
+            KagitDokumanı = new PrintDocument();
+            StikerDokumanı = new PrintDocument();
+            KagitOnIzlemeDialog = new PrintPreviewDialog();
+            KagitDokumanı.PrintPage += KagitDokumanı_PrintPage;
+            StikerDokumanı.PrintPage += StikerDokumanı_PrintPage;
 
             // First load runs inside the constructor, so the grid is filled as soon as the control
             // is created.
@@ -469,8 +469,8 @@ namespace App.Invoicing
                 {
                     // The print dialog edits the printer settings of the shared sheet document.
                     // Only after OK is the preview shown; the preview renders through
-                    // PaperberDokumanı_PrintPage.
-                    yazici.Document = PaperberDokumanı;
+                    // KagitDokumanı_PrintPage.
+                    yazici.Document = KagitDokumanı;
                     yazici.UseEXDialog = true;
 
                     if (yazici.ShowDialog() == System.Windows.Forms.DialogResult.OK)
@@ -489,7 +489,7 @@ namespace App.Invoicing
                             }
                             catch { }
 
-                            onizleme.Document = PaperberDokumanı;
+                            onizleme.Document = KagitDokumanı;
                             onizleme.Width = 800;
                             onizleme.Height = 600;
                             onizleme.ShowDialog();
@@ -508,7 +508,7 @@ namespace App.Invoicing
         /// </summary>
         /// <param name="sender">界面对象</param>
         /// <param name="e">事件对象</param>
-        private void PaperberDokumanı_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
+        private void KagitDokumanı_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
             // Draws one page with a fixed layout. y is the vertical cursor and x the left text
             // margin (cerceveSol + 20 = 40).
@@ -593,12 +593,12 @@ namespace App.Invoicing
                 // PaperSize takes hundredths of an inch, so this is a 4.33 by 9.05 inch portrait
                 // page. It is reapplied on each request, before the print dialog, which can still
                 // change it.
-                SticberDokumanı.DefaultPageSettings.PaperSize = new System.Drawing.Printing.PaperSize(AppStrings.zh(), 433, 905);
-                SticberDokumanı.DefaultPageSettings.Landscape = false;
+                StikerDokumanı.DefaultPageSettings.PaperSize = new System.Drawing.Printing.PaperSize(AppStrings.zh(), 433, 905);
+                StikerDokumanı.DefaultPageSettings.Landscape = false;
 
                 using (System.Windows.Forms.PrintDialog yazici = new System.Windows.Forms.PrintDialog())
                 {
-                    yazici.Document = SticberDokumanı;
+                    yazici.Document = StikerDokumanı;
                     yazici.UseEXDialog = true;
 
                     if (yazici.ShowDialog() == System.Windows.Forms.DialogResult.OK)
@@ -615,7 +615,7 @@ namespace App.Invoicing
                             }
                             catch { }
 
-                            onizleme.Document = SticberDokumanı;
+                            onizleme.Document = StikerDokumanı;
                             onizleme.Width = 600;
                             onizleme.Height = 800;
                             onizleme.ShowDialog();
@@ -634,7 +634,7 @@ namespace App.Invoicing
         /// </summary>
         /// <param name="sender">界面对象</param>
         /// <param name="e">事件对象</param>
-        private void SticberDokumanı_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
+        private void StikerDokumanı_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
             System.Drawing.Graphics g = e.Graphics;
 
