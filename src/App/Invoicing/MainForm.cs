@@ -4,7 +4,7 @@
  * Otherwise settingauto colours and translates the sidebar. The user whose Username matches
  * AppStrings.Kq() is then limited to the user list and company settings, while every other user
  * loses those two entries and starts on the customer list. Each button builds a new control and
- * swaps it in through Control1. The static LogoutRequested flag stops FormClosed from exiting the
+ * swaps it in through ShowSection. The static LogoutRequested flag stops FormClosed from exiting the
  * application, and FormClosing runs backups on every close.
  */
 using Localization;
@@ -47,7 +47,7 @@ namespace App.Invoicing
             if (user.Username == AppStrings.Kq())
             {
                 UserListControl mainControl = new UserListControl(user);
-                Control1(mainControl);
+                ShowSection(mainControl);
                 accountsButton.Enabled = false;
                 recordsButton.Enabled = false;
                 customersButton.Enabled = false;
@@ -77,7 +77,7 @@ namespace App.Invoicing
                 companySettingsButton.Enabled = false;
                 companySettingsButton.Visible = false;
                 CustomerListControl mainControl = new CustomerListControl(user);
-                Control1(mainControl);
+                ShowSection(mainControl);
                 this.Text = AppStrings.cz() + Application.ProductVersion;
                 
 
@@ -100,7 +100,7 @@ namespace App.Invoicing
         }
 
         /// <summary>
-        /// Swaps in a new customer list without going through Control1; the previous view is only
+        /// Swaps in a new customer list without going through ShowSection; the previous view is only
         /// removed with Controls.Clear.
         /// </summary>
         private void tabheckle()
@@ -156,32 +156,32 @@ namespace App.Invoicing
         private void invoices2Button_Click(object sender, EventArgs e)
         {
             InvoiceListControl2 invoicesControl = new InvoiceListControl2(currentUser);
-            Control1(invoicesControl);
+            ShowSection(invoicesControl);
         }
 
         private void usersButton_Click(object sender, EventArgs e)
         {
-            UserListControl r = new UserListControl(currentUser);
-            Control1(r);
+            UserListControl usersControl = new UserListControl(currentUser);
+            ShowSection(usersControl);
            
         }
 
         private void companySettingsButton_Click(object sender, EventArgs e)
         {
             CompanySettingsPanel settingsPanel = new CompanySettingsPanel(currentUser);
-            Control1(settingsPanel);
+            ShowSection(settingsPanel);
         }
 
         private void accountsButton_Click(object sender, EventArgs e)
         {
             AccountListControl accountsControl = new AccountListControl(currentUser);
-            Control1(accountsControl);
+            ShowSection(accountsControl);
         }
 
         private void reportsButton_Click(object sender, EventArgs e)
         {
             ReportPanel reportPanel = new ReportPanel(currentUser);
-            Control1(reportPanel);
+            ShowSection(reportPanel);
         }
 
         private void Form4_FormClosing(object sender, FormClosingEventArgs e)
@@ -194,7 +194,7 @@ namespace App.Invoicing
         private void ordersButton_Click(object sender, EventArgs e)
         {
             OrdersControl ordersControl = new OrdersControl(currentUser);
-            Control1(ordersControl);
+            ShowSection(ordersControl);
         }
 
         private void Form4_FormClosed(object sender, FormClosedEventArgs e)
@@ -211,7 +211,7 @@ namespace App.Invoicing
         {
             // RecordListControl is the only section that is built without the current user.
             RecordListControl recordsControl = new RecordListControl();
-            Control1(recordsControl);
+            ShowSection(recordsControl);
         }
 
         private void headerLayout_Paint(object sender, PaintEventArgs e)
@@ -593,7 +593,7 @@ namespace App.Invoicing
         /// Disposes whatever section is showing, clears the panel and docks the new control to fill
         /// it, so contentPanel holds exactly one section at a time.
         /// </summary>
-        private void Control1(UserControl control)
+        private void ShowSection(UserControl control)
         {
             foreach (Control ctrl in contentPanel.Controls)
             {
@@ -608,7 +608,7 @@ namespace App.Invoicing
         private void orderListButton_Click(object sender, EventArgs e)
         {
             OrderListControl orderListControl = new OrderListControl(currentUser);
-            Control1(orderListControl);
+            ShowSection(orderListControl);
         }
 
         /// <summary>
@@ -692,13 +692,13 @@ namespace App.Invoicing
         private void productsButton_Click(object sender, EventArgs e)
         {
             ProductListControl productsControl = new ProductListControl(currentUser);
-            Control1(productsControl);
+            ShowSection(productsControl);
         }
 
         private void invoicesButton_Click(object sender, EventArgs e)
         {
             InvoiceListControl invoicesControl = new InvoiceListControl(currentUser);
-            Control1(invoicesControl);
+            ShowSection(invoicesControl);
         }
 
         /// <summary>

@@ -50,12 +50,13 @@ namespace App.Invoicing
         /// Holds the formatted total debit. PrintPage reads this text back for the printed footer,
         /// so changing its format also changes the printout.
         /// </summary>
-        private Label lbl1;
+        private Label totalDebitLabel;
         private Label lblCreditTitle;
         /// <summary>
-        /// Holds the formatted total credit. Like lbl1, PrintPage reads it back for the footer.
+        /// Holds the formatted total credit. Like totalDebitLabel, PrintPage reads it back for the
+        /// footer.
         /// </summary>
-        private Label lbl3;
+        private Label totalCreditLabel;
         private Label lblStatusTitle;
         /// <summary>
         /// Holds the balance status sentence. PrintPage prints its text as it stands, and that text
@@ -313,15 +314,15 @@ namespace App.Invoicing
                     dgv.DataSource = displayData;
 
                     // "Toplam Borç", "Toplam Alacak" Label'larını doldur
-                    if (lbl1 != null)
+                    if (totalDebitLabel != null)
                     {
                         // The same translated amount format is used for both totals and for the
                         // status amount, so all three print alike.
-                        lbl1.Text = totalDebit.ToString(Bootstrap.Translate(AppStrings.TutarFormati, AppStrings.AmountFormat)) ?? AppStrings.Empty;
+                        totalDebitLabel.Text = totalDebit.ToString(Bootstrap.Translate(AppStrings.TutarFormati, AppStrings.AmountFormat)) ?? AppStrings.Empty;
                     }
-                    if (lbl3 != null)
+                    if (totalCreditLabel != null)
                     {
-                        lbl3.Text = totalCredit.ToString(Bootstrap.Translate(AppStrings.TutarFormati, AppStrings.AmountFormat)) ?? AppStrings.Empty;
+                        totalCreditLabel.Text = totalCredit.ToString(Bootstrap.Translate(AppStrings.TutarFormati, AppStrings.AmountFormat)) ?? AppStrings.Empty;
                     }
 
                     // Net bakiyeye göre durum yazısını belirleme
@@ -862,10 +863,10 @@ namespace App.Invoicing
                     y += 20;
 
                     // The footer reuses the on-screen label text with a currency suffix removed.
-                    // lbl1 has ParaSoneki removed while lbl3 has ParaSoneki2 removed. The fallback
-                    // text applies only when a label is null.
-                    string totalDebitText = lbl1?.Text.Replace(Bootstrap.Translate(AppStrings.ParaSoneki, AppStrings.CurrencySuffixEn), AppStrings.Empty) ?? AppStrings.ZeroAmountText + Bootstrap.Translate(AppStrings.ParaBirimi, AppStrings.CurrencyEn);
-                    string totalCreditText = lbl3?.Text.Replace(Bootstrap.Translate(AppStrings.ParaSoneki2, AppStrings.CurrencySuffix2En), AppStrings.Empty) ?? AppStrings.ZeroAmountText + Bootstrap.Translate(AppStrings.ParaBirimi, AppStrings.CurrencyEn);
+                    // totalDebitLabel has ParaSoneki removed while totalCreditLabel has ParaSoneki2
+                    // removed. The fallback text applies only when a label is null.
+                    string totalDebitText = totalDebitLabel?.Text.Replace(Bootstrap.Translate(AppStrings.ParaSoneki, AppStrings.CurrencySuffixEn), AppStrings.Empty) ?? AppStrings.ZeroAmountText + Bootstrap.Translate(AppStrings.ParaBirimi, AppStrings.CurrencyEn);
+                    string totalCreditText = totalCreditLabel?.Text.Replace(Bootstrap.Translate(AppStrings.ParaSoneki2, AppStrings.CurrencySuffix2En), AppStrings.Empty) ?? AppStrings.ZeroAmountText + Bootstrap.Translate(AppStrings.ParaBirimi, AppStrings.CurrencyEn);
                     string statusText = lblDurum?.Text ?? Bootstrap.Translate(AppStrings.BakiyeEtiketi, AppStrings.BalanceLabelEn) + AppStrings.ZeroBalanceSuffix + Bootstrap.Translate(AppStrings.ParaBirimi, AppStrings.CurrencyEn);
 
                     // Footer lines are right-aligned against the right margin, 25 units apart.
@@ -962,9 +963,9 @@ namespace App.Invoicing
             lbl = new Label();
             dgv = new DataGridView();
             lblDebitTitle = new Label();
-            lbl1 = new Label();
+            totalDebitLabel = new Label();
             lblCreditTitle = new Label();
-            lbl3 = new Label();
+            totalCreditLabel = new Label();
             lblStatusTitle = new Label();
             lblDurum = new Label();
             pnlTop = new Panel();
@@ -1009,16 +1010,16 @@ namespace App.Invoicing
             lblDebitTitle.TabIndex = 2;
             lblDebitTitle.Text = AppStrings.TotalDebitEn;
             // 
-            // lbl1
+            // totalDebitLabel
             // 
-            lbl1.AutoSize = true;
-            lbl1.Font = new Font(AppStrings.FormFont, 12F, FontStyle.Bold, GraphicsUnit.Point, 162);
-            lbl1.Location = new Point(56, 31);
-            lbl1.Margin = new Padding(4, 0, 4, 0);
-            lbl1.Name = AppStrings.TotalDebitValueName;
-            lbl1.Size = new Size(70, 28);
-            lbl1.TabIndex = 3;
-            lbl1.Text = AppStrings.LabelPlaceholder;
+            totalDebitLabel.AutoSize = true;
+            totalDebitLabel.Font = new Font(AppStrings.FormFont, 12F, FontStyle.Bold, GraphicsUnit.Point, 162);
+            totalDebitLabel.Location = new Point(56, 31);
+            totalDebitLabel.Margin = new Padding(4, 0, 4, 0);
+            totalDebitLabel.Name = AppStrings.TotalDebitValueName;
+            totalDebitLabel.Size = new Size(70, 28);
+            totalDebitLabel.TabIndex = 3;
+            totalDebitLabel.Text = AppStrings.LabelPlaceholder;
             // 
             // lblCreditTitle
             // 
@@ -1031,16 +1032,16 @@ namespace App.Invoicing
             lblCreditTitle.TabIndex = 4;
             lblCreditTitle.Text = AppStrings.TotalCreditEn;
             // 
-            // lbl3
+            // totalCreditLabel
             // 
-            lbl3.AutoSize = true;
-            lbl3.Font = new Font(AppStrings.FormFont, 12F, FontStyle.Bold, GraphicsUnit.Point, 162);
-            lbl3.Location = new Point(56, 97);
-            lbl3.Margin = new Padding(4, 0, 4, 0);
-            lbl3.Name = AppStrings.TotalCreditValueName;
-            lbl3.Size = new Size(70, 28);
-            lbl3.TabIndex = 5;
-            lbl3.Text = AppStrings.LabelPlaceholder;
+            totalCreditLabel.AutoSize = true;
+            totalCreditLabel.Font = new Font(AppStrings.FormFont, 12F, FontStyle.Bold, GraphicsUnit.Point, 162);
+            totalCreditLabel.Location = new Point(56, 97);
+            totalCreditLabel.Margin = new Padding(4, 0, 4, 0);
+            totalCreditLabel.Name = AppStrings.TotalCreditValueName;
+            totalCreditLabel.Size = new Size(70, 28);
+            totalCreditLabel.TabIndex = 5;
+            totalCreditLabel.Text = AppStrings.LabelPlaceholder;
             // 
             // lblStatusTitle
             // 
@@ -1080,11 +1081,11 @@ namespace App.Invoicing
             pnlBottom.Controls.Add(btnPdf);
             pnlBottom.Controls.Add(BtnPrint);
             pnlBottom.Controls.Add(lblDebitTitle);
-            pnlBottom.Controls.Add(lbl1);
+            pnlBottom.Controls.Add(totalDebitLabel);
             pnlBottom.Controls.Add(lblDurum);
             pnlBottom.Controls.Add(lblCreditTitle);
             pnlBottom.Controls.Add(lblStatusTitle);
-            pnlBottom.Controls.Add(lbl3);
+            pnlBottom.Controls.Add(totalCreditLabel);
             pnlBottom.Dock = DockStyle.Bottom;
             pnlBottom.Location = new Point(0, 374);
             pnlBottom.Margin = new Padding(4);
