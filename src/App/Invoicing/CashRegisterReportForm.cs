@@ -704,19 +704,19 @@ namespace App.Invoicing
                                                     // the first page alone.
                                                     if (printRowIndex == 0)
                                                     {
-                                                        graphics.DrawString(companyName, titleFont, black, (float)(e.PageBounds.Width / 2), (float)y, centerFormat);
+                                                        graphics.DrawString(companyName, titleFont, black, (float)(e.PageBounds.Width / 2), y, centerFormat);
                                                         y += 25;
-                                                        graphics.DrawString(companyAddress + AppStrings.lq() + companyPhone, regularFont, black, (float)(e.PageBounds.Width / 2), (float)y, centerFormat);
+                                                        graphics.DrawString(companyAddress + AppStrings.lq() + companyPhone, regularFont, black, (float)(e.PageBounds.Width / 2), y, centerFormat);
                                                         y += 30;
-                                                        graphics.DrawString(Bootstrap.Translate(AppStrings.lR(), AppStrings.lr()), boldFont, black, (float)(e.PageBounds.Width / 2), (float)y, centerFormat);
+                                                        graphics.DrawString(Bootstrap.Translate(AppStrings.lR(), AppStrings.lr()), boldFont, black, (float)(e.PageBounds.Width / 2), y, centerFormat);
                                                         y += 40;
                                                         // The register name and currency are read straight
                                                         // from cashRegister, which print and PDF only reach
                                                         // when rows were loaded for a found register.
-                                                        graphics.DrawString(Bootstrap.Translate(AppStrings.lS(), AppStrings.Ln()) + AppStrings.o() + cashRegister.RegisterName, smallBoldFont, black, left, (float)y);
-                                                        graphics.DrawString(string.Format(AppStrings.ls(), Bootstrap.Translate(AppStrings.lT(), AppStrings.lt()), DateTime.Now), smallFont, black, right, (float)y, farFormat);
+                                                        graphics.DrawString(Bootstrap.Translate(AppStrings.lS(), AppStrings.Ln()) + AppStrings.o() + cashRegister.RegisterName, smallBoldFont, black, left, y);
+                                                        graphics.DrawString(string.Format(AppStrings.ls(), Bootstrap.Translate(AppStrings.lT(), AppStrings.lt()), DateTime.Now), smallFont, black, right, y, farFormat);
                                                         y += 20;
-                                                        graphics.DrawString(Bootstrap.Translate(AppStrings.lU(), AppStrings.Lp()) + AppStrings.o() + cashRegister.Currency, smallBoldFont, black, left, (float)y);
+                                                        graphics.DrawString(Bootstrap.Translate(AppStrings.lU(), AppStrings.Lp()) + AppStrings.o() + cashRegister.Currency, smallBoldFont, black, left, y);
                                                         y += 40;
                                                     }
                                                     // Receipt gets 120 units, each amount column 100 and
@@ -731,8 +731,8 @@ namespace App.Invoicing
                                                     int incomeX = descriptionX + descriptionWidth;
                                                     int expenseX = incomeX + amountWidth;
                                                     int balanceX = expenseX + amountWidth;
-                                                    graphics.DrawString(Bootstrap.Translate(AppStrings.lu(), AppStrings.ES()), boldFont, black, receiptX, (float)y);
-                                                    graphics.DrawString(Bootstrap.Translate(AppStrings.lV(), AppStrings.Dz()), boldFont, black, descriptionX, (float)y);
+                                                    graphics.DrawString(Bootstrap.Translate(AppStrings.lu(), AppStrings.ES()), boldFont, black, receiptX, y);
+                                                    graphics.DrawString(Bootstrap.Translate(AppStrings.lV(), AppStrings.Dz()), boldFont, black, descriptionX, y);
                                                     // Amount headings are drawn into 100-wide rectangles
                                                     // with far alignment so they line up right with the
                                                     // amounts beneath.
@@ -794,11 +794,11 @@ namespace App.Invoicing
                                                     string totalIncome = totalIncomeLabel?.Text ?? AppStrings.Fv();
                                                     string totalExpense = totalExpenseLabel?.Text ?? AppStrings.Fv();
                                                     string totalBalance = balanceLabel?.Text ?? AppStrings.Fv();
-                                                    graphics.DrawString(totalIncome, smallBoldFont, Brushes.DarkGreen, (float)right, (float)y, farFormat);
+                                                    graphics.DrawString(totalIncome, smallBoldFont, Brushes.DarkGreen, right, y, farFormat);
                                                     y += 25;
-                                                    graphics.DrawString(totalExpense, smallBoldFont, Brushes.DarkRed, (float)right, (float)y, farFormat);
+                                                    graphics.DrawString(totalExpense, smallBoldFont, Brushes.DarkRed, right, y, farFormat);
                                                     y += 25;
-                                                    graphics.DrawString(totalBalance, titleFont, black, (float)right, (float)y, farFormat);
+                                                    graphics.DrawString(totalBalance, titleFont, black, right, y, farFormat);
                                                     // Ends the job; without this the document would keep
                                                     // asking for pages.
                                                     e.HasMorePages = false;

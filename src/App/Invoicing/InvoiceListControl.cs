@@ -696,15 +696,15 @@ namespace App.Invoicing
                         y += 40;
 
                         // Tablo Başlıkları
-                        graphics.DrawString(Bootstrap.Translate(AppStrings.Ya(), AppStrings.@in()), boldFont, brush, (float)barcodeX, (float)y);
-                        graphics.DrawString(Bootstrap.Translate(AppStrings.YB(), AppStrings.Gr()), boldFont, brush, (float)nameX, (float)y);
-                        graphics.DrawString(Bootstrap.Translate(AppStrings.Yb(), AppStrings.HU()), boldFont, brush, (float)quantityRight, (float)y, farFormat);
-                        graphics.DrawString(Bootstrap.Translate(AppStrings.YC(), AppStrings.Wi()), boldFont, brush, (float)unitPriceRight, (float)y, farFormat);
-                        graphics.DrawString(Bootstrap.Translate(AppStrings.Yc(), AppStrings.Ep()), boldFont, brush, (float)amountRight, (float)y, farFormat);
+                        graphics.DrawString(Bootstrap.Translate(AppStrings.Ya(), AppStrings.@in()), boldFont, brush, barcodeX, y);
+                        graphics.DrawString(Bootstrap.Translate(AppStrings.YB(), AppStrings.Gr()), boldFont, brush, nameX, y);
+                        graphics.DrawString(Bootstrap.Translate(AppStrings.Yb(), AppStrings.HU()), boldFont, brush, quantityRight, y, farFormat);
+                        graphics.DrawString(Bootstrap.Translate(AppStrings.YC(), AppStrings.Wi()), boldFont, brush, unitPriceRight, y, farFormat);
+                        graphics.DrawString(Bootstrap.Translate(AppStrings.Yc(), AppStrings.Ep()), boldFont, brush, amountRight, y, farFormat);
 
                         // The VAT headings are drawn only when isVatted is true, at the edges
                         // computed above.
-                        if (this.isVatted) { graphics.DrawString(Bootstrap.Translate(AppStrings.YD(), AppStrings.WK()), boldFont, brush, (float)vatRateRight, (float)y, farFormat); graphics.DrawString(Bootstrap.Translate(AppStrings.Yd(), AppStrings.WL()), boldFont, brush, (float)vatAmountRight, (float)y, farFormat); }
+                        if (this.isVatted) { graphics.DrawString(Bootstrap.Translate(AppStrings.YD(), AppStrings.WK()), boldFont, brush, vatRateRight, y, farFormat); graphics.DrawString(Bootstrap.Translate(AppStrings.Yd(), AppStrings.WL()), boldFont, brush, vatAmountRight, y, farFormat); }
 
                         y += 25;
                         // Draws a rule under the headings; the rows begin 10 units below it.
@@ -737,19 +737,19 @@ namespace App.Invoicing
                         // read from the detail row.
                         decimal lineTotal = (decimal)detail.Quantity * detail.UnitPrice;
 
-                        graphics.DrawString(barcode, smallFont, brush, new RectangleF(barcodeX, (float)y, barcodeWidth, (float)rowHeight), nearFormat);
-                        graphics.DrawString(productName, smallFont, brush, new RectangleF(nameX, (float)y, (float)nameWidth, (float)rowHeight), wrapFormat);
-                        graphics.DrawString(detail.Quantity.ToString(), smallFont, brush, new RectangleF(quantityRight - quantityWidth, (float)y, quantityWidth, (float)rowHeight), farFormat);
-                        graphics.DrawString(detail.UnitPrice.ToString(AppStrings.ET()), smallFont, brush, new RectangleF(unitPriceRight - unitPriceWidth, (float)y, unitPriceWidth, (float)rowHeight), farFormat);
-                        graphics.DrawString(lineTotal.ToString(AppStrings.ET()), smallBoldFont, brush, new RectangleF(amountRight - amountWidth, (float)y, (float)amountWidth, (float)rowHeight), farFormat);
+                        graphics.DrawString(barcode, smallFont, brush, new RectangleF(barcodeX, y, barcodeWidth, rowHeight), nearFormat);
+                        graphics.DrawString(productName, smallFont, brush, new RectangleF(nameX, y, nameWidth, rowHeight), wrapFormat);
+                        graphics.DrawString(detail.Quantity.ToString(), smallFont, brush, new RectangleF(quantityRight - quantityWidth, y, quantityWidth, rowHeight), farFormat);
+                        graphics.DrawString(detail.UnitPrice.ToString(AppStrings.ET()), smallFont, brush, new RectangleF(unitPriceRight - unitPriceWidth, y, unitPriceWidth, rowHeight), farFormat);
+                        graphics.DrawString(lineTotal.ToString(AppStrings.ET()), smallBoldFont, brush, new RectangleF(amountRight - amountWidth, y, amountWidth, rowHeight), farFormat);
 
                         if (this.isVatted)
                         {
                             // The VAT rate is prefixed with AppStrings.dH() and printed
                             // unformatted. The VAT amount uses the same AppStrings.ET() format as
                             // the prices.
-                            graphics.DrawString(AppStrings.dH() + detail.VatRate.ToString(), smallFont, brush, new RectangleF(vatRateRight - vatRateWidth, (float)y, vatRateWidth, (float)rowHeight), farFormat);
-                            graphics.DrawString(detail.VatAmount.ToString(AppStrings.ET()), smallFont, brush, new RectangleF(vatAmountRight - vatAmountWidth, (float)y, vatAmountWidth, (float)rowHeight), farFormat);
+                            graphics.DrawString(AppStrings.dH() + detail.VatRate.ToString(), smallFont, brush, new RectangleF(vatRateRight - vatRateWidth, y, vatRateWidth, rowHeight), farFormat);
+                            graphics.DrawString(detail.VatAmount.ToString(AppStrings.ET()), smallFont, brush, new RectangleF(vatAmountRight - vatAmountWidth, y, vatAmountWidth, rowHeight), farFormat);
                         }
                         // The index advances only after the row is drawn, so a row is never
                         // skipped or drawn twice across a page break.
@@ -770,7 +770,7 @@ namespace App.Invoicing
                     int labelX = right - 120, valueX = right; decimal subTotal = (this.isVatted) ? this.printInvoice.SubTotal : itemsTotal; decimal vatTotal = (this.isVatted) ? this.printInvoice.VatTotal : 0; decimal grandTotal = (this.isVatted) ? this.printInvoice.GrandTotal : itemsTotal;
 
                     graphics.DrawString(Bootstrap.Translate(AppStrings.YE(), AppStrings.Wm()) + AppStrings.WN(), boldFont, brush, labelX, y, farFormat); graphics.DrawString(subTotal.ToString(moneyFormat), smallFont, brush, valueX, y, farFormat); y += 25;
-                    graphics.DrawString(Bootstrap.Translate(AppStrings.Ye(), AppStrings.WO()) + AppStrings.WN(), boldFont, brush, labelX, y, farFormat); graphics.DrawString(vatTotal.ToString(moneyFormat), smallFont, brush, valueX, (float)y, farFormat); y += 25;
+                    graphics.DrawString(Bootstrap.Translate(AppStrings.Ye(), AppStrings.WO()) + AppStrings.WN(), boldFont, brush, labelX, y, farFormat); graphics.DrawString(vatTotal.ToString(moneyFormat), smallFont, brush, valueX, y, farFormat); y += 25;
 
                     // GENEL TOPLAM VE BAKİYE KONTROLÜ
                     if (this.isVatted) {
