@@ -483,7 +483,7 @@ namespace App.Invoicing
         {
             // Page count is the ceiling of rows over pageSize, e.g. 30 rows give exactly 2 pages,
             // 31 give 3; with 0 rows it is 0 and the page never advances.
-            int pageCount = (int)Math.Ceiling((double)totalRowCount / (double)pageSize);
+            int pageCount = (int)Math.Ceiling((double)totalRowCount / pageSize);
             if (currentPage < pageCount)
             {
                 currentPage++;
@@ -500,7 +500,7 @@ namespace App.Invoicing
             {
                 return;
             }
-            int totalPages = (int)Math.Ceiling((double)totalRowCount / (double)pageSize);
+            int totalPages = (int)Math.Ceiling((double)totalRowCount / pageSize);
             // With no rows the total is forced to 1 so the label reads page 1 of 1 rather than 1
             // of 0.
             if (totalPages == 0)

@@ -352,7 +352,7 @@ namespace App.Invoicing
         {
             // Page count is the ceiling of totalCount / pageSize, e.g. 31 rows at 15 per page
             // gives 3 pages. With 0 rows it is 0, so the test below is false and nothing loads.
-            int pageCount = (int)System.Math.Ceiling((double)this.totalCount / (double)this.pageSize);
+            int pageCount = (int)System.Math.Ceiling((double)this.totalCount / this.pageSize);
             if (this.currentPage < pageCount)
             {
                 this.currentPage++;
@@ -368,7 +368,7 @@ namespace App.Invoicing
         {
             if (this.pageLabel == null) return;
 
-            int totalPages = (int)System.Math.Ceiling((double)this.totalCount / (double)this.pageSize);
+            int totalPages = (int)System.Math.Ceiling((double)this.totalCount / this.pageSize);
             // An empty result gives 0 pages; raising it to 1 keeps the label from showing page 1
             // of 0, and with totalPages at 1 the next button is disabled.
             if (totalPages == 0) totalPages = 1;
