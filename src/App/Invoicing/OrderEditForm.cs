@@ -140,6 +140,8 @@ return;
 }
 // The header total is the sum of line totals at save time, matching what UpdateTotal shows.
 using(var transaction=connection.BeginTransaction()){try{decimal subTotal=orderDetails.Sum(d=>d.TotalPrice);
+// A note still showing its placeholder is stored as the empty value, on insert and update alike.
+string note=txtNote.Text==Bootstrap.Translate(AppStrings.IV(),AppStrings.Dz())?AppStrings.aD():txtNote.Text;
 int orderId=0;
 if(editingOrder==null){
 string orderSql=AppStrings.IG();
@@ -147,7 +149,7 @@ var orderParams=new DynamicParameters();
 orderParams.Add(AppStrings.Ec(),cmbCustomer.SelectedValue);
 orderParams.Add(AppStrings.ED(),dtpOrderDate.Value.ToString(AppStrings.Ed()));
 orderParams.Add(AppStrings.Ig(),subTotal);
-orderParams.Add(AppStrings.Ee(),txtNote.Text==Bootstrap.Translate(AppStrings.IV(),AppStrings.Dz())?AppStrings.aD():txtNote.Text);
+orderParams.Add(AppStrings.Ee(),note);
 // For a new order, ExecuteScalarGuarded returns the new header's id, which every detail row below
 // is linked to.
 orderId=DatabaseBootstrap.ExecuteScalarGuarded(orderSql,orderParams,transaction,true);
@@ -158,7 +160,7 @@ var orderParams=new DynamicParameters();
 orderParams.Add(AppStrings.Ec(),cmbCustomer.SelectedValue);
 orderParams.Add(AppStrings.ED(),dtpOrderDate.Value.ToString(AppStrings.Ed()));
 orderParams.Add(AppStrings.Ig(),subTotal);
-orderParams.Add(AppStrings.Ee(),txtNote.Text==Bootstrap.Translate(AppStrings.IV(),AppStrings.Dz())?AppStrings.aD():txtNote.Text);
+orderParams.Add(AppStrings.Ee(),note);
 orderParams.Add(AppStrings.a(),orderId);
 // For an existing order, the header is updated in place under its existing id.
 DatabaseBootstrap.ExecuteGuarded(orderUpdateSql,orderParams,transaction,true);
