@@ -473,11 +473,10 @@ namespace App.Invoicing
 
             // The loop runs over the snapshot, not the grid, so deleted rows are still visited and
             // counted as fully returned.
-            int originalIndex = -1;
             foreach (var originalItem in _originalItems)
             {
-                originalIndex++;
-                var currentItem = _itemsBindingList.FirstOrDefault(i => ReferenceEquals(i, _originalRows[originalIndex]));
+                var loadedRow = _originalRows[_originalItems.IndexOf(originalItem)];
+                var currentItem = _itemsBindingList.Contains(loadedRow) ? loadedRow : null;
                 int currentQty = currentItem != null ? currentItem.Quantity : 0;
                 // Example: original 10 and remaining 7 give returnQty 3. Because of the quantity
                 // limit in CellValueChanged, this is never negative, and 0 means the line is not
