@@ -13,8 +13,8 @@ namespace Invoicing.Tests
 {
     /// <summary>
     /// The rules that the jobs rest on: the stale-year guard, sign-in's refusal of empty fields,
-    /// the amount boxes' decimal separator, the sidebar's text fitting and the rounded buttons'
-    /// painting.
+    /// the amount boxes' decimal separator, an invoice line's cost, the sidebar's text fitting and
+    /// the rounded buttons' painting.
     /// </summary>
     public class RuleTests
     {
@@ -77,6 +77,26 @@ namespace Invoicing.Tests
             var e = new KeyPressEventArgs(key);
             typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { e });
             return e.Handled ? (char?)null : e.KeyChar;
+        }
+
+        [Fact]
+        public void AnInvoiceLineAddedByHandCarriesTheProductsCostPrice()
+        {
+            foreach (Form form in new Form[] { new InvoiceForm(null), new InvoiceForm2(null) })
+            {
+                using (form)
+                {
+                    // Loading wires the add button; its invoice number query ends at the hidden SQL.
+                    form.Show();
+                    var combo = Ui.Field<ComboBox>(form, "productComboBox");
+                    combo.DataSource = new[] { new GarraBex.Models.Product { Id = 7, ProductName = "Pen", SalePrice = 4m, PurchasePrice = 2.5m, VatRate = 20 } };
+                    Ui.Field<TextBox>(form, "quantityTextBox").Text = "3";
+                    Ui.Field<Button>(form, "addButton").PerformClick();
+
+                    var line = Assert.Single(Ui.Field<System.ComponentModel.BindingList<GarraBex.Models.InvoiceDetail>>(form, "details"));
+                    Assert.Equal(2.5m, line.CostPrice);
+                }
+            }
         }
 
         [Fact]

@@ -607,6 +607,7 @@ namespace App.Invoicing
                     ProductName = product.ProductName,
                     Quantity = quantity,
                     UnitPrice = product.SalePrice,
+                    CostPrice = product.PurchasePrice,
                     VatRate = product.VatRate,
                     VatAmount = vatAmount,
                     LineTotal = Math.Round(lineAmount + vatAmount, 2)

@@ -634,6 +634,7 @@ namespace App.Invoicing
                     ProductName = product.ProductName,
                     Quantity = quantity,
                     UnitPrice = product.SalePrice,
+                    CostPrice = product.PurchasePrice,
                     VatRate = product.VatRate,
                     VatAmount = vatAmount,
                     
