@@ -851,6 +851,8 @@ namespace App.Invoicing
             if (string.IsNullOrWhiteSpace(cmbCustomer.Text))
                 cmbCustomer.SelectedIndex = -1;
 
+            // Goes back to page 1 because the old page may not exist for the new customer.
+            currentPage = 1;
             LoadDashboardSummaries();
             LoadReport();
         }
