@@ -403,12 +403,14 @@ namespace App.Invoicing
                                     // An exception from the id-based installment delete is
                                     // swallowed and leaves the count at 0. That sends control to
                                     // the fallback below instead of rolling back.
-                                    try { deletedInstallments = DatabaseBootstrap.ExecuteGuarded(AppStrings.vI(), (object)invoiceParams, (System.Data.IDbTransaction)transaction, true); } catch { }
-                                    // The fallback runs when nothing was deleted by invoice id. It
+                                    bool deleteByInvoiceFailed = false;
+                                    try { deletedInstallments = DatabaseBootstrap.ExecuteGuarded(AppStrings.vI(), (object)invoiceParams, (System.Data.IDbTransaction)transaction, true); } catch { deleteByInvoiceFailed = true; }
+                                    // The fallback runs only when the delete by invoice id failed;
+                                    // a sale with no installments of its own deletes nothing. It
                                     // deletes by customer id and by the ProductId of the first
                                     // detail line only; for example, an invoice with lines for
                                     // products 7 and 9 matches installments for product 7.
-                                    if (deletedInstallments == 0 && details.Count > 0)
+                                    if (deleteByInvoiceFailed && details.Count > 0)
                                     {
                                         int productId = details[0].ProductId; int customerId = invoice.CustomerId;
                                         string sqlDeleteInstall = AppStrings.vi();
