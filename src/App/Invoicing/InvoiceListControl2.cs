@@ -295,11 +295,13 @@ namespace App.Invoicing
                                 {
                                     // A failure in vI is swallowed and leaves affectedRows at 0,
                                     // which sends control to the fallback.
-                                    try { affectedRows = DatabaseBootstrap.ExecuteGuarded(Localization.AppStrings.vI(), invoiceParameters, transaction, true); } catch { }
-                                    // The fallback runs when vI touched no rows and the invoice
-                                    // has at least one line. It runs vi with the invoice's
-                                    // customer id and the first line's product id only.
-                                    if (affectedRows == 0 && details.Count > 0)
+                                    bool deleteByInvoiceFailed = false;
+                                    try { affectedRows = DatabaseBootstrap.ExecuteGuarded(Localization.AppStrings.vI(), invoiceParameters, transaction, true); } catch { deleteByInvoiceFailed = true; }
+                                    // The fallback runs only when vI failed and the invoice has at
+                                    // least one line; a sale with no installments of its own
+                                    // touches none. It runs vi with the invoice's customer id and
+                                    // the first line's product id only.
+                                    if (deleteByInvoiceFailed && details.Count > 0)
                                     {
                                         int productId = details[0].ProductId;
                                         int customerId = invoice.CustomerId;
