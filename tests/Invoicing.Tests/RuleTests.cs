@@ -86,12 +86,12 @@ namespace Invoicing.Tests
             {
                 using (form)
                 {
-                    // Loading wires the add button; its invoice number query ends at the hidden SQL.
-                    form.Show();
+                    // Loading would end at the invoice number's hidden query, so the add button's
+                    // handler is called as its Click calls it.
                     var combo = Ui.Field<ComboBox>(form, "productComboBox");
                     combo.DataSource = new[] { new GarraBex.Models.Product { Id = 7, ProductName = "Pen", SalePrice = 4m, PurchasePrice = 2.5m, VatRate = 20 } };
                     Ui.Field<TextBox>(form, "quantityTextBox").Text = "3";
-                    Ui.Field<Button>(form, "addButton").PerformClick();
+                    form.GetType().GetMethod("AddButton_Click", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.IgnoreCase).Invoke(form, new object[] { null, EventArgs.Empty });
 
                     var line = Assert.Single(Ui.Field<System.ComponentModel.BindingList<GarraBex.Models.InvoiceDetail>>(form, "details"));
                     Assert.Equal(2.5m, line.CostPrice);
