@@ -401,8 +401,9 @@ namespace App.Invoicing
                                 if (invoice.TransactionType == AppStrings.JZ())
                                 {
                                     // An exception from the id-based installment delete is
-                                    // swallowed and leaves the count at 0. That sends control to
-                                    // the fallback below instead of rolling back.
+                                    // swallowed, leaves the count at 0 and marks the delete as
+                                    // failed. That sends control to the fallback below instead of
+                                    // rolling back.
                                     bool deleteByInvoiceFailed = false;
                                     try { deletedInstallments = DatabaseBootstrap.ExecuteGuarded(AppStrings.vI(), (object)invoiceParams, (System.Data.IDbTransaction)transaction, true); } catch { deleteByInvoiceFailed = true; }
                                     // The fallback runs only when the delete by invoice id failed;

@@ -293,8 +293,8 @@ namespace App.Invoicing
                                 int affectedRows = 0;
                                 if (invoice.TransactionType == Localization.AppStrings.gr())
                                 {
-                                    // A failure in vI is swallowed and leaves affectedRows at 0,
-                                    // which sends control to the fallback.
+                                    // A failure in vI is swallowed, leaves affectedRows at 0 and
+                                    // marks vI as failed, which sends control to the fallback.
                                     bool deleteByInvoiceFailed = false;
                                     try { affectedRows = DatabaseBootstrap.ExecuteGuarded(Localization.AppStrings.vI(), invoiceParameters, transaction, true); } catch { deleteByInvoiceFailed = true; }
                                     // The fallback runs only when vI failed and the invoice has at
